@@ -1,0 +1,22 @@
+using System;
+
+namespace Monitor.ComponentModel
+{
+	[Serializable]
+	public class CompanyConfiguration : IDeepCloneable<CompanyConfiguration>
+	{
+		public Guid CompanyId { get; set; }
+		public Guid? CompanyOfOriginId { get; set; }
+		public long CompanyMapping { get; set; }
+		public string Name { get; set; }
+		public string Image { get; set; }
+		public long LangaugeId { get; set; }
+		public long CurrencyId { get; set; }
+		public string[] AvailableFilePaths { get; set; }
+
+		public CompanyConfiguration DeepClone()
+		{
+			return (CompanyConfiguration)MemberwiseClone();
+		}
+	}
+}

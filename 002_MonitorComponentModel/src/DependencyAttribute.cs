@@ -1,0 +1,12 @@
+using System;
+
+namespace Monitor.ComponentModel
+{
+	[AttributeUsage(AttributeTargets.Property)]
+	public class DependencyAttribute : Attribute
+	{
+		public DependencyAttribute()
+		{
+		}
+	}
+}

@@ -1,0 +1,10 @@
+namespace Monitor.ComponentModel
+{
+    public interface ILifetimeManagerFactory
+    {
+        /// <summary>
+        /// The returned manager is IDisposable; dispose it to end its scope.
+        /// </summary>
+        ILifetimeManager Create();
+    }
+}

@@ -1,0 +1,9 @@
+namespace Monitor.ComponentModel;
+
+public interface IPreCompiledFileNamesProvider
+{
+    /// <summary>
+    /// Some sample filenames
+    /// </summary>
+    string[] PreCompiledFileNames { get; }
+}

@@ -1,0 +1,9 @@
+namespace Monitor.ComponentModel;
+
+public interface ISystemConfigurationResolver
+{
+    /// <summary>
+    /// Getter only; the configuration cannot be replaced through this interface.
+    /// </summary>
+    ISystemConfiguration SystemConfiguration { get; }
+}

@@ -1,0 +1,13 @@
+using System;
+
+namespace Monitor.ComponentModel
+{
+    /// <summary>
+    /// Marker with no members. Without AttributeUsage, it allows any target, once, and is
+    /// inherited.
+    /// </summary>
+    public class RequiredBaseClassForGadgets_hackToFilterAttribute : Attribute
+    {
+        public RequiredBaseClassForGadgets_hackToFilterAttribute() { }
+    }
+}

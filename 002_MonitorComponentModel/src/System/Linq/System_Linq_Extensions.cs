@@ -1,0 +1,30 @@
+using System;
+using System.Collections.Generic;
+
+namespace System.Linq
+{
+    public static class System_Linq_Extensions
+    {
+        /// <summary>
+        /// Runs eagerly and stops at the first exception thrown by action.
+        /// </summary>
+        public static void Run<T>(this IEnumerable<T> @this, Action<T> action)
+        {
+            foreach (var e in @this)
+            {
+                action(e);
+            }
+        }
+
+        /// <summary>
+        /// Enumerates only for side effects of the sequence itself, such as a lazy Select; the
+        /// elements are discarded.
+        /// </summary>
+        public static void Run<T>(this IEnumerable<T> @this)
+        {
+            foreach (var e in @this)
+            {
+            }
+        }
+    }
+}

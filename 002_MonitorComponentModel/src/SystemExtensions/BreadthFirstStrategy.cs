@@ -1,0 +1,23 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace Monitor.ComponentModel.SystemExtensions
+{
+    public class BreadthFirstStrategy : IFlattenTreeStrategy
+	{
+        public virtual IEnumerable<T> FlattenTree<T>(
+            IEnumerable<T> e, 
+            Func<T, IEnumerable<T>> f)
+        {
+            if (e == null) return Enumerable.Empty<T>();
+
+            IEnumerable<T> children = 
+                e.SelectMany(c => FlattenTree(f(c), f));
+
+            // Each level comes before its descendants, so A with a child B gives [A, B]. The
+            // result is lazy, so f runs again on every enumeration.
+            return e.Concat(children);
+        }
+    }
+}

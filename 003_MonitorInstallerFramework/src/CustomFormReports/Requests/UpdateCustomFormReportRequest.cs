@@ -1,0 +1,13 @@
+using Monitor.ComponentModel.ComponentSystem;
+using Monitor.ComponentModel.ComponentSystem.Contracts;
+using Monitor.ComponentModel.Contracts;
+
+namespace Monitor.Installer.Framework.CustomFormReports.Requests
+{
+    /// <summary>
+    /// Represents a request to update an existing custom form report.
+    /// </summary>
+    public class UpdateCustomFormReportRequest : CustomFormReportData
+    {
+    }
+}

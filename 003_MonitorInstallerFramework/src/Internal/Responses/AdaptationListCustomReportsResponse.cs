@@ -1,0 +1,7 @@
+namespace Monitor.Installer.Framework.Internal.Responses
+{
+    public class AdaptationListCustomReportsResponse
+    {
+        public AdaptationListCustomReportsEntry[] CustomReports { get; set; }
+    }
+}

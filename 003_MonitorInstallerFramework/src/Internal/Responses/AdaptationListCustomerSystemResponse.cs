@@ -1,0 +1,7 @@
+namespace Monitor.Installer.Framework.Internal.Responses
+{
+    public class AdaptationListCustomerSystemResponse
+    {
+        public AdaptationListCustomerSystemEntry[] CustomerSystems { get; set; }
+    }
+}

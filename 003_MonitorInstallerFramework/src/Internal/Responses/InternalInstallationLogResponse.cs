@@ -1,0 +1,7 @@
+namespace Monitor.Installer.Framework.Internal.Responses
+{
+    public class InternalInstallationLogResponse
+    {
+        public InternalInstallationLogEntry[] InstallationLog { get; set; }
+    }
+}

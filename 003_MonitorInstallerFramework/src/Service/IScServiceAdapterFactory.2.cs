@@ -1,0 +1,11 @@
+using System;
+
+namespace Monitor.Installer.Framework.Service;
+
+/// <summary>
+/// Creates an adapter bound to one service name.
+/// </summary>
+public interface IScServiceAdapterFactory
+{
+    IScServiceAdapter Create(String serviceName);
+}

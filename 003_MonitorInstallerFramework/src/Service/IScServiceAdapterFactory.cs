@@ -1,0 +1,6 @@
+namespace Monitor.Installer.Framework.Service;
+
+public interface IScServiceAdapterFactory
+{
+    IScServiceAdapter Create(string serviceName);
+}

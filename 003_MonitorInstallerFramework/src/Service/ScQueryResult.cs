@@ -1,0 +1,7 @@
+namespace Monitor.Installer.Framework.Service;
+
+public record ScQueryResult : ScResult
+{
+    public ScState State { get; init; }
+    public ScSubState SubStates { get; init; }
+}

@@ -1,0 +1,11 @@
+using System;
+
+namespace Monitor.Installer.Framework.v2.Infrastructure;
+
+/// <summary>
+/// Builds the server address used by the installer from a given address.
+/// </summary>
+public interface IMonitorServerAddressCreator
+{
+    String Create(String address);
+}

@@ -1,0 +1,12 @@
+using System;
+
+namespace Monitor.Installer.Framework.v2.Net
+{
+    /// <summary>
+    /// Returns true only if the given request authentication is accepted.
+    /// </summary>
+    public interface IRequestAuthenticator
+    {
+        Boolean Ok(RequestAuthentication authentication);
+    }
+}

@@ -1,0 +1,9 @@
+namespace Monitor.Installer.WiX
+{
+	/// <summary>
+	/// Holds no members.
+	/// </summary>
+	public class CustomActions
+	{
+	}
+}

@@ -1,0 +1,71 @@
+namespace Monitor.Installer.WiX.Common;
+
+using System.IO;
+using System.Security.AccessControl;
+using System.Security.Principal;
+
+public class Helper
+{
+    public const string CompanyName = "Example Vendor Ltd";
+
+    /// <summary>
+    /// Write access counts only when some rule grants every Write bit and no rule denies them; one
+    /// matching deny rule anywhere, inherited or explicit, wins over all allows.
+    /// </summary>
+    public static bool HasWritePermissionsOnFolder(string path)
+    {
+        var hasWriteAccess = false;
+        var deny = false;
+
+        var info = new DirectoryInfo(path);
+        var security = info.GetAccessControl();
+        if (security == null)
+        {
+            return false;
+        }
+
+        var rules = security.GetAccessRules(true, true, typeof(SecurityIdentifier));
+        if (rules == null)
+        {
+            return false;
+        }
+
+        foreach (FileSystemAccessRule rule in rules)
+        {
+            // A rule holding only some of the Write bits matches neither allow nor deny here.
+            if (((int)FileSystemRights.Write & (int)rule.FileSystemRights) == (int)FileSystemRights.Write)
+            {
+                if (rule.AccessControlType == AccessControlType.Allow)
+                {
+                    hasWriteAccess = true;
+                }
+                else if (rule.AccessControlType == AccessControlType.Deny)
+                {
+                    deny = true;
+                }
+            }
+        }
+
+        return hasWriteAccess && !deny;
+    }
+
+    /// <summary>
+    /// Best-effort delete of the file at the combined path; any failure, including a bad path, is
+    /// swallowed.
+    /// </summary>
+    public static void TryRemoveFile(params string[] paths)
+    {
+        try
+        {
+            var file = new FileInfo(Path.Combine(paths));
+            if (file.Exists)
+            {
+                file.Delete();
+            }
+        }
+        catch
+        {
+            // No code here, intentional
+        }
+    }
+}

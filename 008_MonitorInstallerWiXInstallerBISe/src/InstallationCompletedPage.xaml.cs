@@ -1,0 +1,24 @@
+using Monitor.Installer.WiX.Common;
+
+namespace Monitor.Installer.WiX.Installer.BIServer
+{
+	/// <summary>
+	/// Interaction logic for InstallationCompletedPage.xaml.
+	/// </summary>
+	[InstallationPage(12)]
+	public partial class InstallationCompletedPage : BIInstallationPageBase
+	{
+        /// <summary>
+        /// Page 12, the last page; it shows the result stored in the context.
+        /// </summary>
+        private InstallationCompletedViewModel ViewModel { get; set; }
+
+        public InstallationCompletedPage()
+		{
+			InitializeComponent();
+
+		    ViewModel = new InstallationCompletedViewModel(InstallationContext);
+		    DataContext = ViewModel;
+        }
+	}
+}

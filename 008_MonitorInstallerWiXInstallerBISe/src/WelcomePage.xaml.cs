@@ -1,0 +1,19 @@
+using Monitor.Installer.WiX.Common;
+
+namespace Monitor.Installer.WiX.Installer.BIServer
+{
+	/// <summary>
+	/// Interaction logic for WelcomePage.xaml
+	/// </summary>
+	[InstallationPage(0)]
+	public partial class WelcomePage : BIInstallationPageBase
+	{
+		public WelcomePage()
+		{
+			InitializeComponent();
+
+            // Page 0, the first page of the wizard.
+            DataContext = new WelcomePageViewModel(InstallationContext);
+        }
+	}
+}

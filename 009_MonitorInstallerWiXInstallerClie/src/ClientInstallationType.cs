@@ -1,0 +1,7 @@
+namespace Monitor.Installer.WiX.Installer.Client;
+
+public enum ClientInstallationType
+{
+    Simple,
+    Advanced
+}
