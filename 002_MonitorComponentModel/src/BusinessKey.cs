@@ -4,7 +4,6 @@ using System.Globalization;
 using System.Linq;
 using System.Reflection;
 using System.Runtime.InteropServices;
-using Monitor.ComponentModel.AttributeHandling;
 using Monitor.ComponentModel.SystemExtensions;
 using Newtonsoft.Json;
 

@@ -1,5 +1,4 @@
 using System.Security.AccessControl;
-using Monitor.ComponentModel.Wrappers.Files;
 using System.IO;
 using System.Collections.Generic;
 namespace Monitor.ComponentModel.Utils.FileSystem

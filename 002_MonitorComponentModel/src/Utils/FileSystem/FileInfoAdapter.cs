@@ -1,6 +1,5 @@
 using System.IO;
 using System.Security.AccessControl;
-using Monitor.ComponentModel.Wrappers.Files;
 using System;
 using System.Collections.Generic;
 namespace Monitor.ComponentModel.Utils.FileSystem

@@ -1,0 +1,9 @@
+namespace Monitor.ComponentModel.Utils.FileSystem
+{
+    /// <summary>
+    /// All file and directory operations of FileSystemAdapter in one service.
+    /// </summary>
+    public interface IFileSystemAdapter : IFileAdapters, IDirectoryAdapters, ITemporaryFolders, IFileExtensions, IFileInfoReader, IFileSizeProvider, IDriveAdapter
+    {
+    }
+}
