@@ -16,7 +16,7 @@ namespace Monitor.Serialization.Tolerant
 
         public IEnumerable<MemberInfo> GetSerializableMembers(Type type)
         {
-            if (options.MemberSerializationType == MemberSerializationType.Property
+            if (options.MemberSerializationType == MemberSerializationType.Properties
                 && !type.IsValueType && !type.FullName.StartsWith("System."))
             {
                 return

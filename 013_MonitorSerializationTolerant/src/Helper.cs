@@ -5,7 +5,7 @@ namespace Monitor.Serialization.Tolerant
 {
     internal static class Helper
     {
-        public static Type GetFieldOrPropertyType(MemberInfo member)
+        public static Type GetFieldOrPropertyType(this MemberInfo member)
         {
             if (member.MemberType == MemberTypes.Field) { return ((FieldInfo)member).FieldType; }
             return ((PropertyInfo)member).PropertyType;

@@ -2,7 +2,7 @@ using System.IO;
 
 namespace Monitor.Serialization.Tolerant
 {
-    public class Serializer
+    public partial class Serializer
     {
         private readonly byte? versionOverride;
         private const byte Magic1 = (byte) 'M',
@@ -52,15 +52,6 @@ namespace Monitor.Serialization.Tolerant
             if (version is < 1 or > CurrentVersion)
                 throw new VersionMismatchException(CurrentVersion, version);
             return version;
-        }
-
-        public string UnPickle(Stream input)
-        {
-            var version = VerifyMagic(input);
-            var unpickler = new UnPickler(input, version);
-            unpickler.ReadObject();
-
-            return unpickler.AsString();
         }
     }
 }

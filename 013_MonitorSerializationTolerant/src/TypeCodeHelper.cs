@@ -11,15 +11,15 @@ namespace Monitor.Serialization.Tolerant
     {
         private static readonly Dictionary<Type, TypeCode> s_typecodeLookup = new Dictionary<Type, TypeCode>
         {
-            [typeof(int)] = TypeCode.Int,
-            [typeof(uint)] = TypeCode.UInt,
-            [typeof(byte)] = TypeCode.Byte,
-            [typeof(sbyte)] = TypeCode.SByte,
-            [typeof(short)] = TypeCode.Short,
+            [typeof(int)] = TypeCode.Int32,
+            [typeof(uint)] = TypeCode.UInt32,
+            [typeof(byte)] = TypeCode.UInt8,
+            [typeof(sbyte)] = TypeCode.Int8,
+            [typeof(short)] = TypeCode.Int16,
             [typeof(char)] = TypeCode.Char,
-            [typeof(ushort)] = TypeCode.UShort,
-            [typeof(long)] = TypeCode.Long,
-            [typeof(ulong)] = TypeCode.ULong,
+            [typeof(ushort)] = TypeCode.UInt16,
+            [typeof(long)] = TypeCode.Int64,
+            [typeof(ulong)] = TypeCode.UInt64,
             [typeof(bool)] = TypeCode.Bool,
             [typeof(string)] = TypeCode.String,
             [typeof(float)] = TypeCode.Single,
@@ -43,14 +43,14 @@ namespace Monitor.Serialization.Tolerant
 
         private static readonly Dictionary<TypeCode, RwInfo> s_primitive = new Dictionary<TypeCode, RwInfo>
         {
-            [TypeCode.Int] = new RwInfo((w, o) => w.Write((int) o), r => r.ReadInt32()),
-            [TypeCode.UInt] = new RwInfo((w, o) => w.Write((uint) o), r => r.ReadUInt32()),
-            [TypeCode.Byte] = new RwInfo((w, o) => w.Write((byte) o), r => r.ReadUInt8()),
-            [TypeCode.SByte] = new RwInfo((w, o) => w.Write((sbyte) o), r => r.ReadInt8()),
-            [TypeCode.Short] = new RwInfo((w, o) => w.Write((short) o), r => r.ReadInt16()),
-            [TypeCode.UShort] = new RwInfo((w, o) => w.Write((ushort) o), r => r.ReadUInt16()),
-            [TypeCode.Long] = new RwInfo((w, o) => w.Write((long) o), r => r.ReadInt64()),
-            [TypeCode.ULong] = new RwInfo((w, o) => w.Write((ulong) o), r => r.ReadUInt64()),
+            [TypeCode.Int32] = new RwInfo((w, o) => w.Write((int) o), r => r.ReadInt32()),
+            [TypeCode.UInt32] = new RwInfo((w, o) => w.Write((uint) o), r => r.ReadUInt32()),
+            [TypeCode.UInt8] = new RwInfo((w, o) => w.Write((byte) o), r => r.ReadUInt8()),
+            [TypeCode.Int8] = new RwInfo((w, o) => w.Write((sbyte) o), r => r.ReadInt8()),
+            [TypeCode.Int16] = new RwInfo((w, o) => w.Write((short) o), r => r.ReadInt16()),
+            [TypeCode.UInt16] = new RwInfo((w, o) => w.Write((ushort) o), r => r.ReadUInt16()),
+            [TypeCode.Int64] = new RwInfo((w, o) => w.Write((long) o), r => r.ReadInt64()),
+            [TypeCode.UInt64] = new RwInfo((w, o) => w.Write((ulong) o), r => r.ReadUInt64()),
             [TypeCode.Bool] = new RwInfo((w, o) => w.Write((bool) o), r => r.ReadBool()),
             [TypeCode.Char] = new RwInfo((w, o) => w.Write((char) o), r => r.ReadChar()),
             [TypeCode.String] = new RwInfo((w, o) => w.Write((string) o), r => r.ReadString()),
@@ -63,7 +63,7 @@ namespace Monitor.Serialization.Tolerant
             [TypeCode.DateTimeOffset] = new RwInfo((w, o) => w.Write((DateTimeOffset) o), r => r.ReadDateTimeOffset()),
         };
 
-        public static TypeCode GetTypeCode(Type type)
+        public static TypeCode GetTypeCode(this Type type)
         {
             var nullable = false;
             var underlyingType = Nullable.GetUnderlyingType(type);

@@ -13,7 +13,7 @@ namespace Monitor.Installer.Framework.General
         /// The resolver is shared between calls, and each call creates its own Serializer.
         /// </summary>
         private static readonly TypeContractResolver s_resolver
-                = new TypeContractResolver(new SerializationOptions(MemberSerializationType.OptOut, typeof(IgnoreDataMemberAttribute)));
+                = new TypeContractResolver(new SerializationOptions(MemberSerializationType.Properties, typeof(IgnoreDataMemberAttribute)));
 
         public void Serialize(Stream stream, object value)
         {

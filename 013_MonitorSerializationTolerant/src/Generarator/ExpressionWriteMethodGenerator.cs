@@ -56,7 +56,7 @@ namespace Monitor.Serialization.Tolerant.Generarator
                 var code = fieldOrPropertyType.GetTypeCode();
                 // Nullable is carried as a flag bit inside the type code, and any set bit marks
                 // the member as nullable.
-                var nullable = (code & TypeCode.NullableType) > 0;
+                var nullable = (code & TypeCode.NullableBit) > 0;
 
                 var memberAccessor = MakeMemberAccess(obj, memberInfo);
                 WriterFromTypeCode(code, objectWriter, primitiveWriter, nullable, memberAccessor, block, fieldOrPropertyType);

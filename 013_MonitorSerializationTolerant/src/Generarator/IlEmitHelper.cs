@@ -27,7 +27,7 @@ namespace Monitor.Serialization.Tolerant.Generarator
         /// A value type needs unbox.any to get from object to its value; reference types only need
         /// a checked cast.
         /// </summary>
-        public static void CastOrUnbox(ILGenerator il, Type memberType)
+        public static void CastOrUnbox(this ILGenerator il, Type memberType)
         {
             if (memberType.IsValueType)
             {
@@ -53,7 +53,7 @@ namespace Monitor.Serialization.Tolerant.Generarator
         /// The emitted code pushes a token and converts it to a Type at run time, leaving the Type
         /// object on the stack.
         /// </summary>
-        public static void PushType(ILGenerator generator, Type type)
+        public static void PushType(this ILGenerator generator, Type type)
         {
             generator.Emit(Ldtoken, type);
             generator.Emit(Call, ReflectionHelper.Method<RuntimeTypeHandle>(o => Type.GetTypeFromHandle(o)));

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
+using Monitor.Serialization.Tolerant.Member;
 using Monitor.Serialization.Tolerant.V2;
 
 namespace Monitor.Serialization.Tolerant.Generarator; 

@@ -9,19 +9,19 @@ namespace Monitor.Serialization.Tolerant.Generarator;
         /// These overloads take lambdas only to pull MemberInfo out at compile time, so renames
         /// stay checked by the compiler.
         /// </summary>
-        public static MethodInfo Method<T>(Expression<Action<T>> func) {
+        public static MethodInfo Method<T>(this Expression<Action<T>> func) {
             return GetAnyMethod(func);
         }
-        public static MethodInfo Method<T>(Expression<Func<T, object>> func) {
+        public static MethodInfo Method<T>(this Expression<Func<T, object>> func) {
             return GetAnyMethod(func);
         }
-        public static MethodInfo Method<T, TProp>(Expression<Func<T,TProp>> func) {
+        public static MethodInfo Method<T, TProp>(this Expression<Func<T,TProp>> func) {
             return GetAnyMethod(func);
         }
-        public static MethodInfo Method(Expression<Action> func) {
+        public static MethodInfo Method(this Expression<Action> func) {
             return GetAnyMethod(func);
         }
-        public static MethodInfo Method(Expression<Func<object>> func) {
+        public static MethodInfo Method(this Expression<Func<object>> func) {
             return GetAnyMethod(func);
         }
 
