@@ -1,5 +1,4 @@
 using System;
-using Monitor.Globalization.Translation;
 
 namespace Monitor.ComponentModel
 {

@@ -1,4 +1,3 @@
-using Monitor.Globalization.Translation;
 
 namespace Monitor.ComponentModel
 {

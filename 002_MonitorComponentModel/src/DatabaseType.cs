@@ -1,6 +1,4 @@
 using System;
-using Monitor.API.Settings;
-using Monitor.Cloud.ComponentModel.Attributes;
 
 namespace Monitor.ComponentModel
 {

@@ -9,7 +9,7 @@ namespace Monitor.ComponentModel
         /// </summary>
         public static bool IsDateFormat(this DateTimeDisplayFormat format)
         {
-            return !(format == DateTimeDisplayFormat.Undefined ||
+            return !(format == DateTimeDisplayFormat.DateTime ||
                      format == DateTimeDisplayFormat.DateTimeWithMask ||
                      format == DateTimeDisplayFormat.DateTimeSeconds ||
                      format == DateTimeDisplayFormat.TimeSeconds ||

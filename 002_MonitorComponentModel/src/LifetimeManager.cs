@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using Monitor.ComponentModel.SystemExtensions.System_Collections_Generic_IEnumerable_of_T_Extensions;
+using static Monitor.ComponentModel.SystemExtensions.System_Collections_Generic_IEnumerable_of_T_Extensions;
 
 namespace Monitor.ComponentModel
 {

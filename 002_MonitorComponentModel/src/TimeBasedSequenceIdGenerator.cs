@@ -32,7 +32,7 @@ public class TimeBasedSequenceIdGenerator : IIdGenerator
 		hash.Process(GetPid());
 		// string.GetHashCode is randomized per process on .NET, so s_flux also differs between
 		// runs on the same machine.
-		s_flux = hash.CurrentHash;
+		s_flux = (long)hash.CurrentHash;
 		s_epoch = new DateTime(2015, 11, 1, 0, 0, 0, DateTimeKind.Utc).Ticks;
 	}
 

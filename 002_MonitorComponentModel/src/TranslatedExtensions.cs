@@ -55,7 +55,7 @@ public static class TranslatedExtensions
         {
             if (lang == systemlanguage)
             {
-                if (behavior == SystemTranslationSelectionBehavior.PreferSystemLanguage)
+                if (behavior == SystemTranslationSelectionBehavior.PreferSystemTranslation)
                 {
                     yield return translated.GetSystemTranslation();
                     yield return translated.TryGetTranslation(lang);

@@ -2,8 +2,8 @@
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
-using Monitor.ComponentModel.SystemExtensions.System_String_Extensions;
-using Monitor.ComponentModel.SystemExtensions.System_Type_Extensions;
+using static Monitor.ComponentModel.SystemExtensions.System_String_Extensions;
+using static Monitor.ComponentModel.SystemExtensions.System_Type_Extensions;
 
 namespace Monitor.ComponentModel
 {

@@ -1,9 +1,6 @@
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using Monitor.ComponentModel.SystemExtensions;
-using Monitor.ComponentModel.SystemExtensions.System;
-using Monitor.Core.Utilities;
-using Monitor.ComponentModel.Extensions;
 
 namespace Monitor.ComponentModel.ObjectModel
 {

@@ -7,13 +7,10 @@ using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Security.Cryptography;
-using System.Windows.Forms;
 using System.Xml.Serialization;
 using JetBrains.Annotations;
-using Monitor.ComponentModel.GlobalizationExtensions;
 using Monitor.ComponentModel.ObjectModel;
 
-using Monitor.StrawberryFields.Shared.Extensions;
 
 namespace Monitor.ComponentModel.SystemExtensions
 {

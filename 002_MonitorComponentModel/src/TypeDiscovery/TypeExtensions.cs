@@ -36,7 +36,7 @@ namespace Monitor.ComponentModel.TypeDiscovery
             }
 
             return toCheck.GetInterfaces()
-                .Concat(EnumerableEx.Return(toCheck))
+                .Concat(SystemExtensions.System_Collections_Generic_IEnumerable_of_T_Extensions.Return(toCheck))
                 .Any(interfaceType => interfaceType.IsGenericType && generic == interfaceType.GetGenericTypeDefinition());
         }
 
@@ -95,14 +95,14 @@ namespace Monitor.ComponentModel.TypeDiscovery
         /// </summary>
         public static bool IsRootSubject(this Type subjectType)
         {
-            return Attribute.IsDefined(subjectType, typeof(Introspection.AppAttribute))
-                || Attribute.IsDefined(subjectType, typeof(Introspection.GadgetAttribute))
-                || Attribute.IsDefined(subjectType, typeof(Introspection.WebAppAttribute));
+            return Attribute.IsDefined(subjectType, typeof(AppAttribute))
+                || Attribute.IsDefined(subjectType, typeof(GadgetAttribute))
+                || Attribute.IsDefined(subjectType, typeof(WebAppAttribute));
         }
 
         public static bool IsRootSsvm(this Type subjectType)
         {
-            return Attribute.IsDefined(subjectType, typeof(AvailabilityModel.RootSsvmAttribute));
+            return Attribute.IsDefined(subjectType, typeof(RootSsvmAttribute));
         }
 
         /// <summary>

@@ -8,9 +8,9 @@ namespace Monitor.ComponentModel.Utils
         /// Throws FormatException when the input is not valid Base64.
         /// </summary>
         public byte[] FromBase64(string value)
-            => Convert.FromBase64String(value);
+            => System.Convert.FromBase64String(value);
 
         public string ToBase64(byte[] bytes)
-            => Convert.ToBase64String(bytes);
+            => System.Convert.ToBase64String(bytes);
     }
 }

@@ -5,7 +5,6 @@ namespace Monitor.ComponentModel.Utils
 	using System.Collections.Generic;
 	using System.Linq;
 	using ComponentModel;
-	using StrawberryFields.Shared.Globalization;
 
 	/// <summary>
 	/// Concrete period whose bounds are fixed at construction.
@@ -87,8 +86,8 @@ namespace Monitor.ComponentModel.Utils
         {
             // Tested as Start with leftEdgeRelation against value, then value with
             // rightEdgeOperator against End.
-            return Math.IsTrue(timeInterval.Start, leftEdgeRelation, value)
-                   && Math.IsTrue(value, rightEdgeOperator, timeInterval.End);
+            return ComponentModel.Math.IsTrue(timeInterval.Start, leftEdgeRelation, value)
+                   && ComponentModel.Math.IsTrue(value, rightEdgeOperator, timeInterval.End);
         }
 
         public TimeInterval(DateTimeOffset start, DateTimeOffset end)

@@ -139,7 +139,7 @@ namespace Monitor.ComponentModel.Rest.DesktopUriProtocol
                 else if (c <= 0x7f)
                     sb.Append(c);
                 else
-                    sb.Append("\\u" + Convert.ToUInt32(c) + "?");
+                    sb.Append("\\u" + System.Convert.ToUInt32(c) + "?");
             }
             return sb.ToString();
         }

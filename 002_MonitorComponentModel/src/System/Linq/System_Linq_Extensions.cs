@@ -17,6 +17,18 @@ namespace System.Linq
         }
 
         /// <summary>
+        /// Lazy: action runs for each element as the result is enumerated, and the elements pass on unchanged.
+        /// </summary>
+        public static IEnumerable<T> Do<T>(this IEnumerable<T> @this, Action<T> action)
+        {
+            foreach (var e in @this)
+            {
+                action(e);
+                yield return e;
+            }
+        }
+
+        /// <summary>
         /// Enumerates only for side effects of the sequence itself, such as a lazy Select; the
         /// elements are discarded.
         /// </summary>

@@ -164,7 +164,7 @@ namespace Monitor.ComponentModel.Utils.Crypto
                 return string.Empty;
             }
 
-            string base64String = Convert.ToBase64String(input);
+            string base64String = System.Convert.ToBase64String(input);
             if (base64String == null)
             {
                 return null;
@@ -239,7 +239,7 @@ namespace Monitor.ComponentModel.Utils.Crypto
                 chArray[index] = '=';
             }
 
-            return Convert.FromBase64CharArray(chArray, 0, chArray.Length);
+            return System.Convert.FromBase64CharArray(chArray, 0, chArray.Length);
         }
     }
 }

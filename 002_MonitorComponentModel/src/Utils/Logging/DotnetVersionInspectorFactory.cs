@@ -1,4 +1,3 @@
-using Monitor.StrawberryFields.Logging;
 
 namespace Monitor.ComponentModel.Utils.Logging
 {

@@ -1,4 +1,3 @@
-using Monitor.Core.Utilities;
 
 namespace Monitor.ComponentModel.Utils.Logging
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Runtime.CompilerServices;
 using System.Text;
-using Monitor.ComponentModel.Wrappers.Database;
 
 namespace Monitor.ComponentModel.Utils.Sql
 {

@@ -17,7 +17,7 @@ namespace Monitor.Utils.SystemExtensions
         public static BitArray ToBitArray(this int value, int arrMinLength = 0)
         {
             //BinaryString 010110
-            string valueBinary = Convert.ToString(value, 2);
+            string valueBinary = System.Convert.ToString(value, 2);
 
             //Determine the length to use, dependant on the minimum required length and the actual length of the value.
             int arrLength = ComponentModel.Math.Max(valueBinary.Length, arrMinLength);
@@ -54,7 +54,7 @@ namespace Monitor.Utils.SystemExtensions
 
             // Reverses back to most-significant-first for parsing. More than 32 bits throws
             // OverflowException. A set bit 31 gives a negative number.
-            return Convert.ToInt32(sb.ToString().Reverse().AsString(), 2);
+            return System.Convert.ToInt32(sb.ToString().Reverse().AsString(), 2);
         }
     }
 }

@@ -1,0 +1,6 @@
+namespace Monitor.ComponentModel.Commands;
+
+public interface ICommandHandler<TCommand, TResult>
+{
+    TResult Handle(TResult input, TCommand command);
+}

@@ -1,0 +1,6 @@
+namespace Monitor.ComponentModel.Commands;
+
+public interface IGenericCommand<TEntity>
+{
+    TEntity Entity { get; }
+}

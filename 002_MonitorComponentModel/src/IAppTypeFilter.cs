@@ -1,0 +1,8 @@
+namespace Monitor.ComponentModel;
+
+/// <summary>
+/// Matches the types that are apps (carry AppAttribute).
+/// </summary>
+public interface IAppTypeFilter : ITypeFilter
+{
+}

@@ -1,0 +1,7 @@
+namespace Monitor.ComponentModel.ObjectModel
+{
+    public interface IConcurrentCacheFactory
+    {
+        IConcurrentCache<TKey, TValue> CreateInstance<TKey, TValue>();
+    }
+}

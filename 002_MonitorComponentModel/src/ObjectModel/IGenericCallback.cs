@@ -1,0 +1,10 @@
+namespace Monitor.ComponentModel.ObjectModel
+{
+    /// <summary>
+    /// A call with its arguments bound, to be run later.
+    /// </summary>
+    public interface IGenericCallback
+    {
+        void Invoke();
+    }
+}

@@ -1,0 +1,7 @@
+namespace Monitor.ComponentModel.ObjectModel
+{
+    public interface IInstanceDecoratorDefinitionBuilderFactory
+    {
+        IInstanceDecoratorDefinitionBuilder CreateInstance<TInstance>(TInstance target);
+    }
+}

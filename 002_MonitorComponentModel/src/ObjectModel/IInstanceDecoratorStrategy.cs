@@ -1,0 +1,7 @@
+namespace Monitor.ComponentModel.ObjectModel
+{
+    public interface IInstanceDecoratorStrategy<TTrait>
+    {
+        void Decorate(TTrait trait);
+    }
+}

@@ -1,0 +1,7 @@
+namespace Monitor.ComponentModel.ObjectModel
+{
+    public interface IReadOnlyProperty<T>
+    {
+        T Value { get; }
+    }
+}

@@ -1,0 +1,9 @@
+namespace Monitor.ComponentModel.Rest.DesktopUriBuilder
+{
+    public enum OpenAction
+    {
+        NewInstance,
+        Current,
+        CloseApp
+    }
+}
