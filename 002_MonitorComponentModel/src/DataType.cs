@@ -1,4 +1,3 @@
-
 namespace Monitor.ComponentModel
 {
 	/// <summary>

@@ -1,4 +1,3 @@
-
 namespace Monitor.ComponentModel.Utils.Logging
 {
     public interface IDotnetVersionInspectorFactory
