@@ -1,5 +1,3 @@
-using Monitor.Globalization.Translation;
-
 namespace Monitor.ComponentModel
 {
 	/// <summary>

@@ -1,5 +1,3 @@
-using Monitor.StrawberryFields.Logging;
-
 namespace Monitor.ComponentModel.Utils.Logging
 {
     public class DotnetVersionInspectorFactory: IDotnetVersionInspectorFactory

@@ -1,5 +1,3 @@
-using Monitor.Core.Utilities;
-
 namespace Monitor.ComponentModel.Utils.Logging
 {
     public interface IDotnetVersionInspectorFactory
