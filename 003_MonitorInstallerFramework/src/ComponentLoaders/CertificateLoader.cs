@@ -1,4 +1,3 @@
-using Monitor.ComponentModel.ComponentSystem.Contracts;
 using Monitor.Installer.Framework.FileSystem;
 using Monitor.Installer.Framework.General;
 using Monitor.Installer.Framework.PackageManagement;

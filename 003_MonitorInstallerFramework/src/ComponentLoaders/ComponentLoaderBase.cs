@@ -1,4 +1,3 @@
-using Monitor.ComponentModel.ComponentSystem.Contracts;
 using Monitor.ComponentModel.Utils.FileSystem;
 using Monitor.Installer.Framework.FileSystem;
 using Monitor.Installer.Framework.General;

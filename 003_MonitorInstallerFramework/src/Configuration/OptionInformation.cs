@@ -1,4 +1,3 @@
-using Monitor.ComponentModel.ComponentSystem.Contracts;
 using System;
 using System.Collections.Generic;
 

@@ -12,7 +12,7 @@ namespace Monitor.Installer.Framework.General
             return SignedComponent<Database>.LoadFromFile(databasePath);
         }
 
-        public Database LoadFromFile(string databasePath, PackageManager packageManager)
+        public Database LoadFromFile(string databasePath, IPackageManager packageManager)
         {
             return SignedComponent<Database>.LoadFromFile(databasePath, packageManager);
         }

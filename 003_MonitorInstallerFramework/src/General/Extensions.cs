@@ -86,6 +86,14 @@ namespace Monitor.Installer.Framework.General
         /// Returns default(TResult) for an empty source. The selector runs for the first element
         /// only.
         /// </summary>
+        public static void ForEach<T>(this IEnumerable<T> source, Action<T> action)
+        {
+            foreach (var item in source)
+            {
+                action(item);
+            }
+        }
+
         public static TResult SelectFirst<TSource, TResult>(this IEnumerable<TSource> source, Func<TSource, TResult> selector)
         {
             return source.Select(selector).FirstOrDefault();

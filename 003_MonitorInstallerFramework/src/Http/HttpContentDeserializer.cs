@@ -1,4 +1,4 @@
-using Monitor.Serialization.Json.NewtonSoft;
+using Newtonsoft.Json.Converters;
 using Newtonsoft.Json;
 using System.Collections.Generic;
 using System.Net.Http;
@@ -6,7 +6,7 @@ using System.Net.Http;
 namespace Monitor.Installer.Framework.Http
 {
     /// <summary>
-    /// Reads HTTP bodies as JSON through Newtonsoft, with JsonVersionConverter registered so
+    /// Reads HTTP bodies as JSON through Newtonsoft, with VersionConverter registered so
     /// Version values round-trip.
     /// </summary>
     public class HttpContentDeserializer : IHttpContentDeserializer
@@ -19,7 +19,7 @@ namespace Monitor.Installer.Framework.Http
             deserialization.Wait();
             var settings = new JsonSerializerSettings
             {
-                Converters = new List<JsonConverter> { new JsonVersionConverter() }
+                Converters = new List<JsonConverter> { new VersionConverter() }
             };
             T deserializedValue = JsonConvert.DeserializeObject<T>(deserialization.Result, settings);
             return deserializedValue;

@@ -3,7 +3,6 @@ using System.Diagnostics;
 using System.IO;
 using Monitor.Installer.Framework.General;
 using Monitor.Installer.Framework.Logic;
-using Monitor.Installer.Framework.Logging;
 
 namespace Monitor.Installer.Framework.PackageManagement
 {

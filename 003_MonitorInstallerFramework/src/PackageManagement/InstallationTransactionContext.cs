@@ -2,7 +2,6 @@ using Monitor.ComponentModel.Utils;
 using Monitor.Installer.Framework.Network;
 using Monitor.Installer.Framework.Packaging;
 using Monitor.Installer.Framework.Packaging.Filesystem;
-using Monitor.Installer.Framework.Integracao;
 using System.IO;
 using Monitor.Installer.Framework.Logic;
 

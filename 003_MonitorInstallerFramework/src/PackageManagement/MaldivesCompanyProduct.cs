@@ -1,12 +1,9 @@
 using Monitor.Installer.Framework.Packaging;
 using Monitor.Installer.Framework.Network;
 using Monitor.Installer.Framework.General;
-using Monitor.Installer.Framework.Repository;
 using Monitor.Installer.Framework.InstallationEnvironment;
 using Monitor.Installer.Framework.Packaging.Filesystem;
 using Monitor.Installer.Framework.Logic;
-using Monitor.Installer.Framework.Logging;
-using Monitor.Installer.Framework.Integracao;
 
 namespace Monitor.Installer.Framework.PackageManagement
 {

@@ -1,3 +1,4 @@
+using Monitor.Installer.Framework.General;
 using Monitor.Installer.Framework.Packaging;
 using System;
 using System.Linq;

@@ -1,8 +1,5 @@
 using System;
-using Monitor.StrawberryFields.Shared.Globalization;
 using Monitor.Installer.Framework.General;
-using Monitor.Installer.Framework.Logging;
-using Monitor.Installer.Framework.Logging.Events;
 using Monitor.Installer.Framework.Network;
 using Monitor.Installer.Framework.Packaging;
 

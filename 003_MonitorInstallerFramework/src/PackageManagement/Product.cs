@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using Monitor.Installer.Framework.General;
-using Monitor.Installer.Framework.Logging;
-using Monitor.Installer.Framework.Logging.Events;
 
 namespace Monitor.Installer.Framework.PackageManagement
 {

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using Monitor.Installer.Framework.Logging.Events;
 
 namespace Monitor.Installer.Framework.PackageManagement
 {

@@ -4,6 +4,7 @@ using System.IO;
 using System.Runtime.Serialization;
 using System.Security.Cryptography;
 using Monitor.Installer.Framework.Packaging.Filesystem;
+using Index = Monitor.Installer.Framework.Packaging.Filesystem.Index;
 
 namespace Monitor.Installer.Framework.Packaging
 {

@@ -2,6 +2,9 @@ using System;
 
 namespace Monitor.Installer.Framework.Service
 {
+    /// <summary>
+    /// Controls one named Windows service: install, start, stop, query and remove.
+    /// </summary>
     public interface IScServiceAdapter
     {
         string ServiceName { get; }
@@ -18,6 +21,10 @@ namespace Monitor.Installer.Framework.Service
 
         public ScQueryResult Status();
 
+        /// <summary>
+        /// Waits until the service reaches the given state or the timeout runs out, then returns the
+        /// last queried status.
+        /// </summary>
         public ScQueryResult WaitForStatus(ScState state, TimeSpan timeout);
     }
 }

@@ -1,6 +1,3 @@
-using Monitor.ComponentModel.ComponentSystem;
-using Monitor.ComponentModel.ComponentSystem.Contracts;
-using Monitor.ComponentModel.Contracts;
 using Monitor.ComponentModel.Utils;
 using System;
 

@@ -1,6 +1,3 @@
-using Monitor.ComponentModel.ComponentSystem;
-using Monitor.ComponentModel.ComponentSystem.Contracts;
-using Monitor.ComponentModel.Contracts;
 
 namespace Monitor.Installer.Framework.CustomFormReports.Requests
 {

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Runtime.Serialization;
+using Monitor.Installer.Framework.General;
 
 namespace Monitor.Installer.Framework.Packaging.Filesystem
 {

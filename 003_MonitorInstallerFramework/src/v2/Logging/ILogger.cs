@@ -2,6 +2,9 @@ using System;
 
 namespace Monitor.Installer.Framework.v2.Logging;
 
+/// <summary>
+/// The overloads that take data attach an object to the message.
+/// </summary>
 public interface ILogger
 {
     LogLevel LogLevel { get; }

@@ -22,7 +22,7 @@ namespace Monitor.Installer.Framework.v2.Pipelining
       {
         result.AddResult(await pipelineStepInvoker.ExecuteAsync(step, installationContext, result, pipelineReporter));
 
-        if (result.HasErrors && abortMode == PipelineAbortMode.OnError) break;
+        if (result.HasErrors && abortMode == PipelineAbortMode.Always) break;
 
         var progress = Math.Round((decimal) result.StepResults.Count / steps.Length * 100, 0, MidpointRounding.ToEven);
         pipelineReporter.ReportProgress((int) progress);
