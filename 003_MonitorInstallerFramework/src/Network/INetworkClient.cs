@@ -28,6 +28,6 @@ namespace Monitor.Installer.Framework.Network
         /// <summary>
         /// onRead receives a long while the reply is read.
         /// </summary>
-        T SendWithReply<T>(INetworkAction action, Action<long> onRead);
+        T SendWithReply<T>(INetworkAction action, Action<long> onRead = null);
     }
 }

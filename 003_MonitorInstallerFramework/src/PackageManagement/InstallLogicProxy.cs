@@ -13,7 +13,7 @@ namespace Monitor.Installer.Framework.PackageManagement
         /// go on.
         /// </summary>
         public static void Logic(FileInfo assemblyFile, PackageManager manager, OperationType operationType, Monitor.Installer.Framework.PackageManagement.IInstallationTransactionContext installationTransactionContext, object dataContext,
-            Monitor.Installer.Framework.Packaging.PackageInformation package1, Monitor.Installer.Framework.Packaging.PackageInformation package2 = null)
+            Monitor.Installer.Framework.PackageManagement.PackageInformation package1, Monitor.Installer.Framework.PackageManagement.PackageInformation package2 = null)
         {
             try
             {
@@ -35,7 +35,7 @@ namespace Monitor.Installer.Framework.PackageManagement
 
         private static int RunExecutableLogic(IInstallationTransactionContext installationTransactionContext,
             FileInfo assemblyFile, PackageManager manager, OperationType operationType, object dataContext,
-            Packaging.PackageInformation package1, Packaging.PackageInformation package2)
+            PackageManagement.PackageInformation package1, PackageManagement.PackageInformation package2)
 		{
             var payload = LogicPayloadFactory.CreatePayload(operationType, manager, package1, package2, dataContext);
 

@@ -9,5 +9,5 @@ public interface IPipelineBuilder
 {
     IPipelineBuilder Add<TStep>() where TStep : IPipelineStep;
     IPipelineBuilder AddData(String key, Object value);
-    IPipeline Build(PipelineAbortMode abortMode);
+    IPipeline Build(PipelineAbortMode abortMode = PipelineAbortMode.Always);
 }
