@@ -246,9 +246,16 @@ namespace Monitor.Installer.Framework.PackageManagement
             }
             catch
             {
+                // A failing rollback does not stop the others, nor hide the failure itself.
                 foreach (var action in Enumerable.Reverse(transaction))
                 {
-                    action.Rollback();
+                    try
+                    {
+                        action.Rollback();
+                    }
+                    catch
+                    {
+                    }
                 }
 
                 throw;
