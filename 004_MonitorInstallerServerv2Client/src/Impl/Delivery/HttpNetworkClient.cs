@@ -56,8 +56,8 @@ internal class HttpNetworkClient : INetworkClient
     {
         switch (networkAction.Type)
         {
-            case NetworkActionType.PackageInstalled:
-            case NetworkActionType.PackageUninstalled:
+            case NetworkActionType.MarkAsInstalled:
+            case NetworkActionType.MarkAsDeleted:
                 // Both install types must arrive as StateChangeAction, or this cast throws
                 // InvalidCastException.
                 var stateAction = (StateChangeAction)networkAction;
@@ -65,7 +65,7 @@ internal class HttpNetworkClient : INetworkClient
                 {
                     EnvironmentId = stateAction.EnvironmentId,
                     InstalledBy = stateAction.InstalledBy,
-                    IsInstall = networkAction.Type == NetworkActionType.PackageInstalled,
+                    IsInstall = networkAction.Type == NetworkActionType.MarkAsInstalled,
                     PackageId = stateAction.PackageId
                 };
 
@@ -101,7 +101,7 @@ internal class HttpNetworkClient : INetworkClient
 
                     return (T)Convert.ChangeType(File.ReadAllBytes(fileScope.FilePath), typeof(T));
                 }
-            case NetworkActionType.Package:
+            case NetworkActionType.RequestPackage:
                 var requestPackageAction = (RequestPackageAction)networkAction;
                 using (var fileScope = new TemporaryFileScope())
                 {
@@ -111,7 +111,7 @@ internal class HttpNetworkClient : INetworkClient
 
                     return (T)Convert.ChangeType(File.ReadAllBytes(fileScope.FilePath), typeof(T));
                 }
-            case NetworkActionType.Checksum:
+            case NetworkActionType.RequestChecksum:
                 var requestChecksumAction = (RequestChecksumAction)networkAction;
                 // GetAwaiter().GetResult() rethrows the original exception rather than an
                 // AggregateException, unlike Wait in the other branches.
@@ -119,7 +119,7 @@ internal class HttpNetworkClient : INetworkClient
                 // The checksum arrives as Base64 text and is returned as raw bytes. A malformed
                 // string throws FormatException.
                 return (T)Convert.ChangeType(Convert.FromBase64String(base64), typeof(T));
-            case NetworkActionType.Environments:
+            case NetworkActionType.RequestAvailableEnvironments:
                 var available = Task.Run(() => installerServerClient.RequestAvailableEnvironmentsAsync()).ConfigureAwait(false).GetAwaiter().GetResult();
                 return (T)Convert.ChangeType(available, typeof(T));
             case NetworkActionType.CreateEnvironment:
