@@ -1,6 +1,8 @@
 using System.Security.Cryptography;
 using System.Text;
 using Monitor.AvailabilityModel;
+using Monitor.Installer.Framework.InstallationEnvironment;
+using Monitor.Installer.Framework.Network;
 using Monitor.Installer.Framework.PackageManagement;
 using Monitor.Installer.Framework.v2.Net;
 using Monitor.Installer.Server.v2.Client;
@@ -81,6 +83,17 @@ public class ServerV2ClientTests : IDisposable
         rsa.ImportCspBlob(Convert.FromBase64String(signIn.Headers[WellKnownHeaders.PublicKey]));
         var signed = Encoding.UTF8.GetBytes(signIn.Headers[WellKnownHeaders.TimeStamp] + signIn.Body.ToString(Formatting.None));
         Assert.True(rsa.VerifyData(signed, Convert.FromBase64String(signIn.Headers[WellKnownHeaders.Signature]), HashAlgorithmName.SHA256, RSASignaturePadding.Pkcs1));
+    }
+
+    [Fact]
+    public void LicencePageEnvironmentRequestSurfacesTheServersMessageUnwrapped()
+    {
+        using var packageManager = new PackageManager(settings, HttpNetworkClientFactoryProvider.Create(settings, ServiceProxyRegion.Europe));
+        var action = new RequestAvailableEnvironmentsAction(packageManager.Certificate.SystemId, packageManager.Certificate.PrivateKey);
+
+        var refusal = Assert.Throws<UnauthorizedAccessException>(() => packageManager.NetworkClient.SendWithReply<Configuration>(action, null));
+        Assert.Equal("The licence of system 42 is not accepted for POST api/v1/authentication.", refusal.Message);
+        Assert.Equal("GET api/v1/environments", server.Requests.First().Method + " " + server.Requests.First().Route);
     }
 
     [Fact]
