@@ -4,6 +4,7 @@ using Monitor.Installer.Framework.v2.Infrastructure;
 using Monitor.Installer.Framework.v2.IoC;
 using Monitor.Installer.Framework.v2.Logging;
 using Monitor.Installer.Framework.v2.Pipelining;
+using IPipelineBuilder = Monitor.Installer.Framework.v2.Pipelining.IPipelineBuilder;
 
 namespace Monitor.Tests.Framework;
 
