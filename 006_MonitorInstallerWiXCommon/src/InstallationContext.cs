@@ -41,7 +41,7 @@ public abstract class InstallationContext : IInstallationContext
 
     public InstallationContext()
     {
-        Result = InstallationResult.None;
+        Result = InstallationResult.Failure;
         LicensePath = string.Empty;
         // Calls an abstract member from the constructor, so overrides run before the subclass
         // constructor body and must not depend on its fields.

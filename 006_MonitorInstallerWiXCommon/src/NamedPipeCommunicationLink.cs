@@ -28,7 +28,7 @@ where TValue : IInstallationContext
         {
             // The request carries only the route byte; the host answers with a length-prefixed
             // JSON context.
-            PayloadSerializer.Serialize(client, InstallationContextMessageRoute.GetContext);
+            PayloadSerializer.Serialize(client, InstallationContextMessageRoute.GetInstallationContext);
             client.Flush();
             return PayloadSerializer.Deserialize<TValue>(client);
         }

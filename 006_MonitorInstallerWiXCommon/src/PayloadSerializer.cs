@@ -9,7 +9,7 @@ public class PayloadSerializer
 {
     /// <summary>
     /// Frame: four-byte length in platform byte order, usually little-endian, followed by UTF-8
-    /// JSON; "hi" gives 02 00 00 00 then 4 bytes "hi" with its quotes.
+    /// JSON; "hi" gives 04 00 00 00 then the 4 bytes "hi" with its quotes.
     /// </summary>
     public static void Serialize<TValue>(Stream stream, TValue value)
     {

@@ -24,6 +24,8 @@ namespace Monitor.Installer.WiX.Installer
 
 					var type = (InstallationTargetType)Enum.Parse(typeof(InstallationTargetType), mode);
 
+					NavigationHub.InitNavigationHub(new InstallationAssemblyScanner().GetContextHolderForTarget(type));
+
 					new InstallerWindow(type).Show();
 				}
 			}

@@ -29,6 +29,8 @@ namespace Monitor.Installer.WiX.Installer
 	{
 		public IWindsorContainer Container { get; private set; }
 
+		private bool bootstrapped;
+
 		public Bootstrapper(IWindsorContainer container)
 		{
 			this.Container = container;
@@ -143,6 +145,8 @@ namespace Monitor.Installer.WiX.Installer
 					.ImplementedBy<ScopedInstallationDirectoryProvider>()
 					.LifestyleSingleton()
 			);
+
+			bootstrapped = true;
 		}
 
 		/// <summary>
@@ -151,12 +155,12 @@ namespace Monitor.Installer.WiX.Installer
 		/// </summary>
 		public void Register<T>() where T : class
 		{
-			Container.Register(Component.For<T>());
+			Container.Register(Override(Component.For<T>()));
 		}
 
 		public void Register<T>(T instance) where T : class
 		{
-			Container.Register(Component.For<T>().Instance(instance));
+			Container.Register(Override(Component.For<T>().Instance(instance)));
 		}
 
 		/// <summary>
@@ -164,9 +168,18 @@ namespace Monitor.Installer.WiX.Installer
 		/// </summary>
 		public void Register<T, TImpl>() where T : class where TImpl : T
 		{
-			Container.Register(Component.For<T>().ImplementedBy<TImpl>()
+			Container.Register(Override(Component.For<T>().ImplementedBy<TImpl>()
 				.LifestyleSingleton()
-			);
+			));
+		}
+
+		/// <summary>
+		/// Windsor keeps the first component registered for a service, so a registration made after
+		/// Bootstrap, an installer's, is marked as the default to take the generic one's place.
+		/// </summary>
+		private ComponentRegistration<T> Override<T>(ComponentRegistration<T> registration) where T : class
+		{
+			return bootstrapped ? registration.IsDefault() : registration;
 		}
 
 

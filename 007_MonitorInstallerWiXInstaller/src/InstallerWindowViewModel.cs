@@ -136,16 +136,15 @@ namespace Monitor.Installer.WiX.Installer
 		{
 			this.InstallationTargetType = installationTargetType;
 			this.pageProvider = pageProvider;
+			this.InstallationContextHolder = NavigationHub.Instance.InstallationContextHolder;
 		}
 
 		/// <summary>
 		/// Marks the run as failed and jumps to the last page, assumed to be the results page.
-		/// InstallationContextHolder is never set in this class, so it must be assigned elsewhere
-		/// first.
 		/// </summary>
 		public void HandleError(Exception exception)
 		{
-			InstallationContextHolder.CurrentContext.Result = InstallationResult.Failed;
+			InstallationContextHolder.CurrentContext.Result = InstallationResult.Failure;
 
 			CurrentIndex = AvailablePages.Length - 1;
 		}

@@ -1,0 +1,3 @@
+namespace Monitor.Installer.WiX.Common;
+
+public delegate void ProgressEvent(ProgressUpdate progressUpdate);
