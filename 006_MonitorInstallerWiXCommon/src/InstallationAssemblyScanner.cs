@@ -17,8 +17,8 @@ public class InstallationAssemblyScanner : IInstallationAssemblyScanner
     /// </summary>
     public IInstaller GetInstallerForTarget(InstallationTargetType targetType)
     {
-        // None has no installer assembly, so no scan is attempted and callers must handle null.
-        if (targetType is InstallationTargetType.None)
+        // Undefined has no installer assembly, so no scan is attempted and callers must handle null.
+        if (targetType is InstallationTargetType.Undefined)
         {
             return null;
         }
@@ -34,7 +34,7 @@ public class InstallationAssemblyScanner : IInstallationAssemblyScanner
     /// </summary>
     public Type[] GetPipelineStepImplementors(InstallationTargetType targetType)
     {
-        if (targetType is InstallationTargetType.None)
+        if (targetType is InstallationTargetType.Undefined)
         {
             return [];
         }
@@ -50,7 +50,7 @@ public class InstallationAssemblyScanner : IInstallationAssemblyScanner
     /// </summary>
     public IInstallationContextHolder GetContextHolderForTarget(InstallationTargetType targetType)
     {
-        if (targetType is InstallationTargetType.None)
+        if (targetType is InstallationTargetType.Undefined)
         {
             return null;
         }
