@@ -65,14 +65,14 @@ namespace Monitor.Installer.WiX.Installer.BIServer
         public override int? NextIndex => GetNextPageIndex();
 
         /// <summary>
-        /// Embedded SQLite needs no connection details and skips straight to the schedule page.
+        /// Embedded SQLite needs no connection details and skips straight to the confirmation page.
         /// </summary>
         private int GetNextPageIndex()
         {
             switch (DatabaseEngine)
             {
                 case BIDatabaseEngine.SqlLite:
-                    return (int)BIServerInstallationPages.ScheduleUpdatePage;
+                    return (int)BIServerInstallationPages.InstallationConfirmationPage;
                 case BIDatabaseEngine.PostgreSql:
                     return (int)BIServerInstallationPages.BIPostgreSqlDatabaseSettingsPage;
                 case BIDatabaseEngine.MsSql:

@@ -100,5 +100,5 @@ public class BIMsSqlServerSettingsPageViewModel : InstallationPageViewModelBase<
         base.OnLoad();
     }
 
-    public override int? NextIndex => (int)BIServerInstallationPages.ScheduleUpdatePage;
+    public override int? NextIndex => (int)BIServerInstallationPages.InstallationConfirmationPage;
 }

@@ -95,7 +95,7 @@ public class BIPostgreSqlSettingsViewModel : InstallationPageViewModelBase<BISer
         base.OnLoad();
     }
 
-    public override int? NextIndex => (int)BIServerInstallationPages.ScheduleUpdatePage;
+    public override int? NextIndex => (int)BIServerInstallationPages.InstallationConfirmationPage;
 
     public BIPostgreSqlSettingsViewModel(BIServerInstallationContext context) : base(context)
     {

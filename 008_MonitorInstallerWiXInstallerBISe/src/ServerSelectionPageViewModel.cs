@@ -107,7 +107,7 @@ namespace Monitor.Installer.WiX.Installer.BIServer
                                    RootFolder = ".",
                                    CertificatePathOverride = Context.LicensePath,
                                    ServerAddress = address,
-                                   InitializationLevel = InitializationLevel.Certificate
+                                   InitializationLevel = InitializationLevel.Bootstrap
                                };
                 using (var manager = new PackageManager(settings, new NetworkClientFactory()))
                 {

@@ -54,7 +54,7 @@ namespace Monitor.Installer.WiX.Installer.Client
                 CertificatePathOverride = install ? context.LicensePath : null,
                 ServerAddress = install ? context.SelectedServer.Address : context.ServerAddress,
                 TargetType = InstallationTargetType.Client,
-                InitializationLevel = install ? InitializationLevel.Infrastructure : InitializationLevel.None
+                InitializationLevel = install ? InitializationLevel.Bootstrap : InitializationLevel.Normal
             };
 
             if (install)
@@ -104,7 +104,7 @@ namespace Monitor.Installer.WiX.Installer.Client
 
                     // Reached only after a successful install; this is what a later uninstall
                     // reads back.
-                    RegistryHelpers.MarkClientInstalled(context.InstallationFolder, context.ServerAddress);
+                    RegistryHelpers.MarkClientInstalled(context.InstallationFolder, context.SelectedServer.Address);
                 }
             else
             {

@@ -95,7 +95,7 @@ public class ServerSelectionPageViewModel : InstallationPageViewModelBase<Client
                 RootFolder = ".",
                 CertificatePathOverride = Context.LicensePath,
                 ServerAddress = serverAddress,
-                InitializationLevel = InitializationLevel.Untrusted
+                InitializationLevel = InitializationLevel.Bootstrap
             };
             using (var packageManager = new PackageManager(packageManagerSettings, new NetworkClientFactory()))
             {

@@ -98,7 +98,7 @@ public class ServerSelectionPageViewModel : InstallationPageViewModelBase<Fronte
                 RootFolder = ".",
                 CertificatePathOverride = Context.LicensePath,
                 ServerAddress = address,
-                InitializationLevel = InitializationLevel.NoDatabase
+                InitializationLevel = InitializationLevel.Bootstrap
             };
 
             using (var packageManager = new PackageManager(settings, new NetworkClientFactory()))

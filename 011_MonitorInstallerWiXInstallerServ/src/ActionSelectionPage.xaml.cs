@@ -49,12 +49,12 @@ namespace Monitor.Installer.WiX.Installer.Server
 
         public bool IsNewInstallation
         {
-            get => Context.EnvironmentSelectionPolicy == EnvironmentSelectionPolicy.NewEnvironment;
+            get => Context.EnvironmentSelectionPolicy == EnvironmentSelectionPolicy.CreateAlways;
             set
             {
                 // The assigned value is never read: any write, even false, selects a new
                 // environment and sends Next to index 3.
-                Context.EnvironmentSelectionPolicy = EnvironmentSelectionPolicy.NewEnvironment;
+                Context.EnvironmentSelectionPolicy = EnvironmentSelectionPolicy.CreateAlways;
                 NextIndex = 3;
                 // Both flags are computed from the one policy, so both must be raised whenever
                 // either changes.
@@ -65,10 +65,10 @@ namespace Monitor.Installer.WiX.Installer.Server
 
         public bool IsExistingInstallation
         {
-            get => Context.EnvironmentSelectionPolicy == EnvironmentSelectionPolicy.ExistingEnvironment;
+            get => Context.EnvironmentSelectionPolicy == EnvironmentSelectionPolicy.UseExisting;
             set
             {
-                Context.EnvironmentSelectionPolicy = EnvironmentSelectionPolicy.ExistingEnvironment;
+                Context.EnvironmentSelectionPolicy = EnvironmentSelectionPolicy.UseExisting;
                 // An existing environment goes to index 4, so index 3 is skipped on this path.
                 NextIndex = 4;
                 OnPropertyChanged(() => IsExistingInstallation);

@@ -44,7 +44,7 @@ namespace Monitor.Installer.WiX.Installer.Server
         /// <summary>
         /// Next stays blocked until one of the three types has been chosen.
         /// </summary>
-        public override bool IsValid => Context.SelectedEnvironmentType != EnvironmentType.Undefined;
+        public override bool IsValid => Context.SelectedEnvironmentType != EnvironmentType.Invalid;
 
         /// <summary>
         /// At most one production environment: once the configuration has one, this is false.

@@ -58,7 +58,7 @@ namespace Monitor.Installer.WiX.Installer.Server
                                    {
                                        RootFolder = ".",
                                        CertificatePathOverride = this.FileName,
-                                       InitializationLevel = Framework.PackageManagement.InitializationLevel.CertificateDirectory,
+                                       InitializationLevel = Framework.PackageManagement.InitializationLevel.Bootstrap,
                                        ServerAddress = Framework.Network.NetworkClient.GetRemoteIp()
                                    };
 

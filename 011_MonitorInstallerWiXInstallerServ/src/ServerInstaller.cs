@@ -49,7 +49,7 @@ namespace Monitor.Installer.WiX.Installer.Server
                                CertificatePathOverride = this.Uninstall ? null : context.LicensePath,
                                RootFolder = context.InstallationFolder,
                                TargetType = InstallationTargetType.Server,
-                               InitializationLevel = this.Uninstall ? InitializationLevel.LicenseUnknown : InitializationLevel.CertificateDirectory,
+                               InitializationLevel = this.Uninstall ? InitializationLevel.Normal : InitializationLevel.Bootstrap,
                                ServerAddress = Framework.Network.NetworkClient.GetRemoteIp()
                            };
 

@@ -22,7 +22,7 @@ public abstract class PipelineStepBase : IPipelineStep
     /// </summary>
     protected string BIServerPath => PathHelper.GetBIServerPath(Context.InstallationFolder);
     
-    public virtual StepSkipMode SkipMode => StepSkipMode.DoNotSkip;
+    public virtual StepSkipMode SkipMode => StepSkipMode.Never;
     
     public StepCompletionStatus Execute(IInstallationContext installationContext, IPipelineResult aggregateResults, IStringReporter stepReporter)
     {

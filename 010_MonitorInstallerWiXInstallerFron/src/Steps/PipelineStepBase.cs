@@ -12,7 +12,7 @@ public abstract class PipelineStepBase : IPipelineStep
     protected IStringReporter Reporter { get; private set; }
     protected string FrontendServerPath => PathHelper.GetFrontendServerPath(Context.InstallationFolder);
 
-    public virtual StepSkipMode SkipMode { get; } = StepSkipMode.WhenPipelinePreviouslyAborted;
+    public virtual StepSkipMode SkipMode { get; } = StepSkipMode.IfPreviousSetupStatusIsNoAction;
 
     public StepCompletionStatus Execute(IInstallationContext installationContext, IPipelineResult aggregateResults, IStringReporter stepReporter)
     {

@@ -24,7 +24,7 @@ public class ApplyAppsettingsStep(IFileSystemAdapter fileSystemAdapter) : Pipeli
         var appSettingsFilePath = Path.Combine(Context.InstallationFolder, "MONITOR BI Server", "appsettings.production.json");
         fileSystemAdapter.WriteAllText(appSettingsFilePath, appSettingsObject.ToString());
 
-        return StepCompletionStatus.Success;
+        return StepCompletionStatus.Completed;
     }
 
     private void ApplyLoggerSettings(JObject appSettings)

@@ -10,7 +10,7 @@ public class CreateInstallationFolderStep(IFileSystemAdapter fileSystemAdapter) 
     {
         // The folder stays on rollback because Rollback does nothing.
         fileSystemAdapter.CreateDirectory(Context.InstallationFolder);
-        return StepCompletionStatus.Success;
+        return StepCompletionStatus.Completed;
     }
 
     protected override void Rollback()

@@ -14,7 +14,7 @@ public class EncryptSecretsStep : PipelineStepBase
         Context.PostgreSqlUserPassword = EncryptSecret(Context.PostgreSqlUserPassword);
         Context.MssqlUserPassword = EncryptSecret(Context.MssqlUserPassword);
 
-        return StepCompletionStatus.Success;
+        return StepCompletionStatus.Completed;
     }
 
     private static string EncryptSecret(string secret)

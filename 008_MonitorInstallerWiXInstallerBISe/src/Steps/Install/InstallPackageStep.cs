@@ -34,7 +34,7 @@ public class InstallPackageStep(IFileSystemAdapter fileSystemAdapter, IBIServerP
         fileSystemAdapter.CopyFile(Context.LicensePath, Path.Combine(Context.InstallationFolder, "certificate.rsa"));
         fileSystemAdapter.CopyFile(Context.LicensePath, currentCertificatePath);
 
-        return StepCompletionStatus.Success;
+        return StepCompletionStatus.Completed;
     }
 
     protected override void Rollback()

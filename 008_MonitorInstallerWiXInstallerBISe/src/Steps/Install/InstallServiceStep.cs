@@ -22,7 +22,7 @@ public class InstallServiceStep(IScServiceAdapterFactory scServiceAdapterFactory
         {
             // Expected because the certificate and database are not configured
         }
-        return StepCompletionStatus.Success;
+        return StepCompletionStatus.Completed;
     }
 
     protected override void Rollback()

@@ -18,7 +18,7 @@ public class SynchronizeDatabaseAndCertificateStep(IFileSystemAdapter fileSystem
         // Stored under "PackageManager" so later steps and their rollbacks can fetch it, so the
         // key must match those lookups.
         Results.SetPipelineData("PackageManager", packageManagerAdapter);
-        return StepCompletionStatus.Success;
+        return StepCompletionStatus.Completed;
     }
 
     protected override void Rollback()

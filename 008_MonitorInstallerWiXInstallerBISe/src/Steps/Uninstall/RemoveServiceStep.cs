@@ -22,7 +22,7 @@ public class RemoveServiceStep(IScServiceAdapterFactory scServiceAdapterFactory)
             // Service removal should not fail
         }
 
-        return StepCompletionStatus.Success;
+        return StepCompletionStatus.Completed;
     }
 
     protected override void Rollback()

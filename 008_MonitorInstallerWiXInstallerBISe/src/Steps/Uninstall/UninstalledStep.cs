@@ -18,7 +18,7 @@ public class UninstalledStep(IFileSystemAdapter fileSystemAdapter, IPackageManag
         if (string.IsNullOrEmpty(Context.InstallationFolder)
             || !fileSystemAdapter.DirectoryExists(Context.InstallationFolder))
         {
-            return StepCompletionStatus.Skipped;
+            return StepCompletionStatus.NoAction;
         }
         
         try
@@ -29,13 +29,13 @@ public class UninstalledStep(IFileSystemAdapter fileSystemAdapter, IPackageManag
                 RootFolder = Context.InstallationFolder,
                 CertificatePathOverride = Context.LicensePath,
                 TargetType = InstallationTargetType.Client,
-                InitializationLevel = InitializationLevel.Basic
+                InitializationLevel = InitializationLevel.Normal
             };
 
             var packageManager = packageManagerAdapterFactory.Create(packageManagerSettings);
             packageManager.Sync();
             // Only the first installed package of the BI server product is removed.
-            var installedPackage = packageManager.Database.InstalledPackages.FirstOrDefault(p => p.ProductId == packageManager.Database.ProductIdentifiers.BIServer);
+            var installedPackage = packageManager.Database.InstalledPackages.FirstOrDefault(p => p.ProductId == 33L);
 
             if (installedPackage is not null)
             {
@@ -53,7 +53,7 @@ public class UninstalledStep(IFileSystemAdapter fileSystemAdapter, IPackageManag
             logger.Error(ex.ToString());
         }
         
-        return StepCompletionStatus.Success;
+        return StepCompletionStatus.Completed;
     }
 
     protected override void Rollback()

@@ -19,7 +19,7 @@ public class ApplyAppsettingsStep : PipelineStepBase
         var json = appsettings.ToString();
         File.WriteAllText(Path.Combine(Context.InstallationFolder, "MONITOR Frontend Server", "appsettings.json"), json);
 
-        return StepCompletionStatus.Complete;
+        return StepCompletionStatus.Completed;
     }
 
     void ApplySerilog(JObject appsettings)

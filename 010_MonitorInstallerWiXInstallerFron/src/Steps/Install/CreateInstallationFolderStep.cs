@@ -12,7 +12,7 @@ public class CreateInstallationFolderStep(IFileSystemAdapter fileSystemAdapter) 
     {
         fileSystemAdapter.CreateDirectory(Context.InstallationFolder);
 
-        return StepCompletionStatus.Successful;
+        return StepCompletionStatus.Completed;
     }
 
     protected override void Rollback()

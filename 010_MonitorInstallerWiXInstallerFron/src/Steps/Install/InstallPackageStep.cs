@@ -35,7 +35,7 @@ public class InstallPackageStep(IFileSystemAdapter fileSystemAdapter, IFrontendS
         fileSystemAdapter.CopyFile(Context.LicensePath, Path.Combine(Context.InstallationFolder, "certificate.rsa"));
         fileSystemAdapter.CopyFile(Context.LicensePath, deleteTargetFile);
 
-        return StepCompletionStatus.Successful;
+        return StepCompletionStatus.Completed;
     }
 
     protected override void Rollback()

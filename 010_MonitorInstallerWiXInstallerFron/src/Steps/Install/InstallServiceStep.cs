@@ -19,7 +19,7 @@ public class InstallServiceStep(IScServiceAdapterFactory scServiceAdapterFactory
 
         serviceAdapter.Start();
 
-        return StepCompletionStatus.Successful;
+        return StepCompletionStatus.Completed;
     }
 
     protected override void Rollback()

@@ -27,7 +27,7 @@ public class SynchronizeDatabaseAndCertificateStep(IFileSystemAdapter fileSystem
         // match.
         Results.SetPipelineData("PackageManager", packageManager);
 
-        return StepCompletionStatus.Successful;
+        return StepCompletionStatus.Completed;
     }
 
     protected override void Rollback()

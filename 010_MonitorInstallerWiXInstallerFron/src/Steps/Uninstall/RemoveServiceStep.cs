@@ -25,7 +25,7 @@ public class RemoveServiceStep : PipelineStepBase
         {
         }
 
-        return StepCompletionStatus.Complete;
+        return StepCompletionStatus.Completed;
     }
 
     protected override void Rollback()

@@ -27,7 +27,7 @@ public class UninstalledStep : PipelineStepBase
 
         if (string.IsNullOrEmpty(Context.InstallationFolder) || !fileSystemAdapter.DirectoryExists(Context.InstallationFolder))
         {
-            return StepCompletionStatus.SkippedToNextStep;
+            return StepCompletionStatus.NoAction;
         }
 
         try
@@ -36,8 +36,8 @@ public class UninstalledStep : PipelineStepBase
             {
                 RootFolder = Context.InstallationFolder,
                 CertificatePathOverride = Context.LicensePath,
-                TargetType = InstallationTargetType.Staging,
-                InitializationLevel = InitializationLevel.Default
+                TargetType = InstallationTargetType.FrontendServer,
+                InitializationLevel = InitializationLevel.Normal
             };
 
             var packageManager = packageManagerAdapterFactory.Create(settings);
@@ -60,7 +60,7 @@ public class UninstalledStep : PipelineStepBase
             logger.Error(ex.ToString());
         }
 
-        return StepCompletionStatus.Complete;
+        return StepCompletionStatus.Completed;
     }
 
     protected override void Rollback()

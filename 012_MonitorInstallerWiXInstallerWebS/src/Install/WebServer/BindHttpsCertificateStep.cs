@@ -15,14 +15,14 @@ public class BindHttpsCertificateStep : PipelineStepBase
     protected override StepCompletionStatus Execute()
     {
         if (!Context.UseHttpsForWebServer || Context.Certificate == null)
-            return StepCompletionStatus.Skipped;
+            return StepCompletionStatus.NoAction;
 
         // Any existing binding on the port is removed first, because netsh will not add a second
         // sslcert for the same ipport.
         Unregister();
         Register();
         
-        return StepCompletionStatus.Success;
+        return StepCompletionStatus.Completed;
     }
 
     protected override void Rollback()

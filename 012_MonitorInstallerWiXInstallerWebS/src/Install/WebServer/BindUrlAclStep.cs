@@ -22,7 +22,7 @@ public class BindUrlAclStep : PipelineStepBase
         Unregister();
         Register();
         
-        return StepCompletionStatus.Success;
+        return StepCompletionStatus.Completed;
     }
 
     protected override void Rollback()

@@ -19,7 +19,7 @@ internal class CreateInstallationFolderStep : PipelineStepBase
     protected override StepCompletionStatus Execute()
     {
         fileSystemAdapter.CreateDirectory(Context.InstallationFolder);
-        return StepCompletionStatus.Success;
+        return StepCompletionStatus.Completed;
     }
 
     protected override void Rollback()

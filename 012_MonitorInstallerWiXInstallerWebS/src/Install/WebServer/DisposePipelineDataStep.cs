@@ -10,7 +10,7 @@ public class DisposePipelineDataStep : PipelineStepBase
     protected override StepCompletionStatus Execute()
     {
         Results.DisposePipelineData("PackageManager");
-        return StepCompletionStatus.Success;
+        return StepCompletionStatus.Completed;
     }
 
     protected override void Rollback()

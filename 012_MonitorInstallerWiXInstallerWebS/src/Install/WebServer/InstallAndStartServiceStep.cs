@@ -48,7 +48,7 @@ public class InstallAndStartServiceStep : PipelineStepBase
         // never flagged.
         webServerInstallerUtilities.FlagInstalled(Context.InstallationFolder);
         
-        return StepCompletionStatus.Success;
+        return StepCompletionStatus.Completed;
     }
 
     protected override void Rollback()

@@ -28,7 +28,7 @@ public class InstallPackageStep : PipelineStepBase
         // null.
         packageInstaller.Install(Results.GetPipelineDataByKey<IPackageManagerAdapter>("PackageManager")!);
         
-        return StepCompletionStatus.Success;
+        return StepCompletionStatus.Completed;
     }
 
     protected override void Rollback()

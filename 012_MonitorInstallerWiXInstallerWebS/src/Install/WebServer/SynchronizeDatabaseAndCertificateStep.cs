@@ -37,7 +37,7 @@ public class SynchronizeDatabaseAndCertificateStep : PipelineStepBase
         // The copy runs after the sync, so a failed sync leaves no certificate behind.
         fileSystemAdapter.CopyFile(Context.LicensePath, certificatePath);
 
-        return StepCompletionStatus.Success;
+        return StepCompletionStatus.Completed;
     }
 
     protected override void Rollback()

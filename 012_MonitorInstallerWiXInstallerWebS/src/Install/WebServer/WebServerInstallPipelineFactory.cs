@@ -25,6 +25,6 @@ public class WebServerInstallPipelineFactory : IWebServerInstallPipelineFactory
             .Add<BindHttpsCertificateStep>()
             .Add<InstallAndStartServiceStep>()
             .Add<DisposePipelineDataStep>()
-            .Build(PipelineAbortMode.AbortWithRollback);
+            .Build(PipelineAbortMode.Always);
     }
 }

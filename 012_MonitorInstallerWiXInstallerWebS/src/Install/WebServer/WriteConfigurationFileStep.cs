@@ -25,7 +25,7 @@ public class WriteConfigurationFileStep : PipelineStepBase
         webServerConfigurationFileWriter.Write(configurationFilePath, Context);
         webServerConfigurationFileWriter.Write(consoleConfigurationFilePath, Context);
         
-        return StepCompletionStatus.Success;
+        return StepCompletionStatus.Completed;
     }
 
     protected override void Rollback()

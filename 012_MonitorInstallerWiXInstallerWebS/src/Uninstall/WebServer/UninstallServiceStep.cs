@@ -12,7 +12,7 @@ public class UninstallServiceStep : PipelineStepBase
 {
     private readonly IScServiceAdapterFactory scServiceAdapterFactory;
 
-    public override StepSkipMode SkipMode => StepSkipMode.Ignore;
+    public override StepSkipMode SkipMode => StepSkipMode.Never;
 
     public UninstallServiceStep(IScServiceAdapterFactory scServiceAdapterFactory)
     {
@@ -28,7 +28,7 @@ public class UninstallServiceStep : PipelineStepBase
         scService.Stop(TimeSpan.FromSeconds(30));
         scService.Uninstall();
         
-        return StepCompletionStatus.Success;
+        return StepCompletionStatus.Completed;
     }
 
     protected override void Rollback()

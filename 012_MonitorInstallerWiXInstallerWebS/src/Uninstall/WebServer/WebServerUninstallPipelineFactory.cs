@@ -21,6 +21,6 @@ public class WebServerUninstallPipelineFactory : IWebServerUninstallPipelineFact
             .Add<UnbindHttpsCertificateStep>()
             .Add<UnbindUrlAclStep>()
             .Add<DeleteDirectoryStep>()
-            .Build(PipelineAbortMode.ContinueAndFailForever);
+            .Build(PipelineAbortMode.Never);
     }
 }

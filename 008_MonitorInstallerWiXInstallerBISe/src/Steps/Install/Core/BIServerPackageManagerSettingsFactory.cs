@@ -14,7 +14,7 @@ public class BIServerPackageManagerSettingsFactory : IBIServerPackageManagerSett
             CertificatePathOverride = installationContext.LicensePath,
             ServerAddress = installationContext.SelectedServer.Address,
             TargetType = InstallationTargetType.Client,
-            InitializationLevel = InitializationLevel.Full
+            InitializationLevel = InitializationLevel.Bootstrap
         };
     }
 }

@@ -17,7 +17,7 @@ public class BIServerInstallPipelineFactory(IPipelineBuilderFactory pipelineBuil
             .Add<EncryptSecretsStep>()
             .Add<ApplyAppsettingsStep>()
             .Add<InstallServiceStep>()
-            .Build(PipelineAbortMode.AbortOnFailure);
+            .Build(PipelineAbortMode.Always);
         return pipeline;
     }
 }

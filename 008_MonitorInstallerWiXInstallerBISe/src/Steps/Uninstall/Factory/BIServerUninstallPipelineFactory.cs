@@ -11,7 +11,7 @@ public class BIServerUninstallPipelineFactory(IPipelineBuilderFactory pipelineBu
         var pipeline = pipelineBuilderFactory.Create()
             .Add<RemoveServiceStep>()
             .Add<UninstalledStep>()
-            .Build(PipelineAbortMode.AbortOnFailure);
+            .Build(PipelineAbortMode.Always);
         return pipeline;
     }
 }

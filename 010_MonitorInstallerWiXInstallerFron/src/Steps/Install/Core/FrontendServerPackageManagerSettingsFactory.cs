@@ -15,7 +15,7 @@ public class FrontendServerPackageManagerSettingsFactory : IFrontendServerPackag
             CertificatePathOverride = installationContext.LicensePath,
             ServerAddress = installationContext.SelectedServer.Address,
             TargetType = InstallationTargetType.FrontendServer,
-            InitializationLevel = InitializationLevel.RunningProgram
+            InitializationLevel = InitializationLevel.Bootstrap
         };
     }
 }

@@ -17,6 +17,6 @@ public class FrontendServerUninstallPipelineFactory : IFrontendServerUninstallPi
             .Create()
             .Add<RemoveServiceStep>()
             .Add<UninstalledStep>()
-            .Build(PipelineAbortMode.Soft);
+            .Build(PipelineAbortMode.Never);
     }
 }

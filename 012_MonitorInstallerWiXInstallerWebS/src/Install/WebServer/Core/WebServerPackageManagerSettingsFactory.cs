@@ -14,7 +14,7 @@ public class WebServerPackageManagerSettingsFactory : IWebServerPackageManagerSe
             CertificatePathOverride = installationContext.LicensePath,
             ServerAddress = installationContext.SelectedServer.Address,
             TargetType = InstallationTargetType.WebServer,
-            InitializationLevel = InitializationLevel.UpdateOnly
+            InitializationLevel = InitializationLevel.Bootstrap
         };
     }
 }
