@@ -1,7 +1,8 @@
 namespace Monitor.Installer.WiX.Installer.FrontendServer;
 
 /// <summary>
-/// Page positions in the installer wizard. There is no page with index 7.
+/// Page positions in the installer wizard; values run 0 to 9 with no gaps, so keep them in step with
+/// the page order.
 /// </summary>
 public static class PageIndex
 {
@@ -12,7 +13,7 @@ public static class PageIndex
     public const int InstallationDirectoryPage = 4;
     public const int FrontendServerSettingsPage = 5;
     public const int AddFrontendServerCertificatePage = 6;
-    public const int InstallationConfirmationPage = 8;
-    public const int InstallationProgressPage = 9;
-    public const int InstallationCompletedPage = 10;
+    public const int InstallationConfirmationPage = 7;
+    public const int InstallationProgressPage = 8;
+    public const int InstallationCompletedPage = 9;
 }

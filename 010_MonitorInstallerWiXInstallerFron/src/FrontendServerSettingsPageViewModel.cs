@@ -1,0 +1,113 @@
+using Monitor.Installer.WiX.Common.ViewModels;
+using System;
+using System.Linq;
+
+namespace Monitor.Installer.WiX.Installer.FrontendServer;
+
+/// <summary>
+/// Port, HTTPS and the service account of the frontend server. The password reaches the context
+/// only on Next.
+/// </summary>
+public class FrontendServerSettingsPageViewModel : InstallationPageViewModelBase<FrontendServerInstallationContext>
+{
+    string password;
+    string passwordConfirmation;
+
+    public FrontendServerSettingsPageViewModel(FrontendServerInstallationContext context) : base(context)
+    {
+    }
+
+    public int WebServerPort
+    {
+        get => Context.WebServerPort;
+        set
+        {
+            Context.WebServerPort = value;
+            OnPropertyChanged(() => WebServerPort);
+        }
+    }
+
+    public bool UseHttpsForWebServer
+    {
+        get => Context.UseHttpsForWebServer;
+        set
+        {
+            Context.UseHttpsForWebServer = value;
+            OnPropertyChanged(() => UseHttpsForWebServer);
+            OnPropertyChanged(() => ShowProtocolWarning);
+        }
+    }
+
+    public bool ShowProtocolWarning => !UseHttpsForWebServer;
+
+    public string UserName
+    {
+        get => Context.ServiceUserName;
+        set
+        {
+            Context.ServiceUserName = value;
+            OnPropertyChanged(() => UserName);
+        }
+    }
+
+    public string Password
+    {
+        get => password;
+        set
+        {
+            password = value;
+            UpdateValidation();
+        }
+    }
+
+    public string PasswordConfirmation
+    {
+        get => passwordConfirmation;
+        set
+        {
+            passwordConfirmation = value;
+            UpdateValidation();
+        }
+    }
+
+    public string ValidationErrorDescription
+    {
+        get
+        {
+            var errors = new[]
+            {
+                string.IsNullOrEmpty(Password) ? "Password cannot be empty" : string.Empty,
+                Password == PasswordConfirmation ? string.Empty : "Passwords must match"
+            }.Where(x => !string.IsNullOrWhiteSpace(x));
+
+            return string.Join(Environment.NewLine, errors);
+        }
+    }
+
+    public bool HasValidationErrors => !string.IsNullOrEmpty(ValidationErrorDescription);
+
+    public override bool IsValid => !HasValidationErrors;
+
+    public override void OnLoad()
+    {
+        // The password boxes start empty on every visit, so both values are entered again.
+        Password = string.Empty;
+        PasswordConfirmation = string.Empty;
+        base.OnLoad();
+    }
+
+    public override bool OnNext()
+    {
+        // Without HTTPS no certificate is needed, so the certificate page is skipped.
+        NextIndex = UseHttpsForWebServer ? PageIndex.AddFrontendServerCertificatePage : PageIndex.InstallationConfirmationPage;
+        Context.ServicePassword = Password;
+        return base.OnNext();
+    }
+
+    void UpdateValidation()
+    {
+        OnPropertyChanged(() => ValidationErrorDescription);
+        OnPropertyChanged(() => HasValidationErrors);
+        OnPropertyChanged(() => IsValid);
+    }
+}

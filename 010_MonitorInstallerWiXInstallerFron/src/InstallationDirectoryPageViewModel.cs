@@ -1,0 +1,14 @@
+using Monitor.Installer.Framework.General;
+using Monitor.Installer.WiX.Common.ViewModels;
+
+namespace Monitor.Installer.WiX.Installer.FrontendServer;
+
+public class InstallationDirectoryPageViewModel : InstallationDirectoryPageViewModelBase<FrontendServerInstallationContext>
+{
+    public InstallationDirectoryPageViewModel(FrontendServerInstallationContext context, IFileSystemAdapter fileSystemAdapter) : base(context, fileSystemAdapter)
+    {
+        // A typed server address skips the environment page, so Back skips it too.
+        if (!Context.UseAutomaticDiscovery)
+            PreviousIndex = PageIndex.ServerSelectionPage;
+    }
+}

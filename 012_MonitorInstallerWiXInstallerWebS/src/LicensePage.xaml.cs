@@ -1,0 +1,30 @@
+using Monitor.Installer.Framework.General;
+using Monitor.Installer.WiX.Common;
+using Monitor.Installer.WiX.Common.ViewModels;
+using Microsoft.Win32;
+using System.Windows;
+
+namespace Monitor.Installer.WiX.Installer.WebServer;
+
+[InstallationPage(1)]
+public partial class LicensePage : WebServerPageBase
+{
+    LicensePageViewModel ViewModel { get; set; }
+    public LicensePage()
+    {
+        InitializeComponent();
+        ViewModel = new LicensePageViewModel(this.InstallationContext, new FileSystemAdapter());
+        this.DataContext = ViewModel;
+    }
+
+    void ChooseLicenseFile(object sender, RoutedEventArgs arguments)
+    {
+        var dialog = new OpenFileDialog()
+        {
+            Filter = "MONITOR Certificate (*.rsa)|*.rsa"
+        };
+
+        if (dialog.ShowDialog() == true)
+            ViewModel.FileName = dialog.FileName;
+    }
+}

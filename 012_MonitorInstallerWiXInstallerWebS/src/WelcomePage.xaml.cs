@@ -1,0 +1,13 @@
+using Monitor.Installer.WiX.Common;
+
+namespace Monitor.Installer.WiX.Installer.WebServer;
+
+[InstallationPage(0)]
+public partial class WelcomePage : WebServerPageBase
+{
+    public WelcomePage()
+    {
+        InitializeComponent();
+        this.DataContext = new WelcomePageViewModel(this.InstallationContext);
+    }
+}
