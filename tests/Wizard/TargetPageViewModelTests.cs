@@ -1,0 +1,80 @@
+using Monitor.Installer.Framework.General;
+using Monitor.Installer.WiX.Installer.FrontendServer;
+using WebServer = Monitor.Installer.WiX.Installer.WebServer;
+
+namespace Monitor.Tests.Wizard;
+
+/// <summary>
+/// The settings, certificate, folder and confirmation pages of 010 and 012: validity and the page
+/// positions they navigate to.
+/// </summary>
+public class TargetPageViewModelTests
+{
+    [Fact]
+    public void FrontendServerSettingsNeedMatchingPasswordsAndSkipTheCertificatePageWithoutHttps()
+    {
+        var context = new FrontendServerInstallationContext();
+        var settings = new FrontendServerSettingsPageViewModel(context);
+        settings.OnLoad();
+        Assert.False(settings.IsValid);
+
+        settings.Password = "secret";
+        settings.PasswordConfirmation = "other";
+        Assert.False(settings.OnNext());
+
+        settings.PasswordConfirmation = "secret";
+        Assert.True(settings.OnNext());
+        Assert.Equal("secret", context.ServicePassword);
+        Assert.Equal(PageIndex.AddFrontendServerCertificatePage, settings.NextIndex);
+        Assert.Equal(PageIndex.AddFrontendServerCertificatePage, new InstallationConfirmationPageViewModel(context).PreviousIndex);
+
+        settings.UseHttpsForWebServer = false;
+        Assert.True(settings.OnNext());
+        Assert.Equal(PageIndex.InstallationConfirmationPage, settings.NextIndex);
+        Assert.Equal(PageIndex.FrontendServerSettingsPage, new InstallationConfirmationPageViewModel(context).PreviousIndex);
+    }
+
+    [Fact]
+    public void WebServerSettingsWriteTheServiceAccountAndSkipTheCertificatePageWithoutHttps()
+    {
+        var context = new WebServer.WebServerInstallationContext();
+        var settings = new WebServer.WebServerSettingsPageViewModel(context) { UserName = "svc" };
+        settings.OnLoad();
+        settings.Password = "secret";
+        Assert.False(settings.OnNext());
+
+        settings.PasswordConfirmation = "secret";
+        settings.UseHttpsForWebServer = false;
+        Assert.True(settings.OnNext());
+        Assert.Equal(("svc", "secret"), (context.WebServerUserName, context.WebServerPassword));
+        Assert.Equal(WebServer.PageIndex.InstallationConfirmationPage, settings.NextIndex);
+        Assert.Equal(WebServer.PageIndex.WebServerSettingsPage, new WebServer.InstallationConfirmationPageViewModel(context).PreviousIndex);
+    }
+
+    [Fact]
+    public void CertificatePagesAcceptOnlyAnUnexpiredCertificate()
+    {
+        var frontend = new AddFrontendServerCertificatePageViewModel(new FrontendServerInstallationContext());
+        var web = new WebServer.AddWebServerCertificatePageViewModel(new WebServer.WebServerInstallationContext());
+        Assert.False(frontend.IsValid);
+        Assert.False(web.IsValid);
+
+        frontend.Certificate = web.Certificate = new SSLCertificate { ExpirationDate = DateTime.Now.AddDays(-1).ToString() };
+        Assert.False(frontend.IsValid);
+        Assert.False(web.IsValid);
+
+        frontend.Certificate = web.Certificate = new SSLCertificate { ExpirationDate = DateTime.Now.AddDays(30).ToString() };
+        Assert.True(frontend.IsValid);
+        Assert.True(web.IsValid);
+    }
+
+    [Fact]
+    public void FolderPageGoesBackPastTheEnvironmentPageOnlyForATypedServer()
+    {
+        var typed = new FrontendServerInstallationContext { UseAutomaticDiscovery = false };
+        var found = new WebServer.WebServerInstallationContext { UseAutomaticDiscovery = true };
+
+        Assert.Equal(PageIndex.ServerSelectionPage, new InstallationDirectoryPageViewModel(typed, new FileSystemAdapter()).PreviousIndex);
+        Assert.Null(new WebServer.InstallationDirectoryPageViewModel(found, new FileSystemAdapter()).PreviousIndex);
+    }
+}
