@@ -55,7 +55,7 @@ internal class BundleInformation
 			
 			if (UpgradeCode.Equals("{03736513-EC11-4128-8468-685D59897A86}", StringComparison.InvariantCultureIgnoreCase))
 			{
-				return InstallationTargetType.Frontend;
+				return InstallationTargetType.FrontendServer;
 			}
 
 			throw new InvalidOperationException("Wxs bundle contains an unknown upgrade code");

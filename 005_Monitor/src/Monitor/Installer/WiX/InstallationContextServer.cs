@@ -26,7 +26,7 @@ public class InstallationContextServer
 	private static InstallationTargetType s_bundleInfo;
 	private static IInstallationContext? s_installationContext;
 
-	public static Logger Logger = new Logger(new SimpleFileLogger(Path.GetTempPath(), "InstallationContextLog"), LogLevel.Verbose);
+	public static Logger Logger = new Logger(new SimpleFileLogger(Path.GetTempPath(), "InstallationContextLog"), LogLevel.Info);
 
 	public static Task[] Start(InstallationTargetType bundleInfoTargetType, IInstallationContext? installationContext, CancellationToken cancellationToken)
 	{
@@ -47,7 +47,7 @@ public class InstallationContextServer
 				};
 			case InstallationTargetType.WebServer:
 			case InstallationTargetType.BIServer:
-			case InstallationTargetType.Frontend:
+			case InstallationTargetType.FrontendServer:
 				return new[]
 				{
 					Task.Run(() => Run("06d4c18e-f932-4019-be51-a83cfcf0f256"), cancellationToken),
@@ -130,7 +130,7 @@ public class InstallationContextServer
 				return new InstallationContextServerHandler<WebServerInstallationContext>((WebServerInstallationContext)installationContext);
 			case InstallationTargetType.BIServer:
 				return new InstallationContextServerHandler<BIServerInstallationContext>((BIServerInstallationContext)installationContext);
-			case InstallationTargetType.Frontend:
+			case InstallationTargetType.FrontendServer:
 				return new InstallationContextServerHandler<FrontendServerInstallationContext>((FrontendServerInstallationContext)installationContext);
 		}
 
