@@ -42,13 +42,13 @@ public class InstallationContextServerHandler<TValue> : IInstallationContextServ
 					PayloadSerializer.Serialize(serverStream, installationContext);
 					break;
 				}
-				case InstallationContextMessageRoute.UpdateProgress:
+				case InstallationContextMessageRoute.ReportProgress:
 				{
 					var progressUpdate = PayloadSerializer.Deserialize<ProgressUpdate>(serverStream);
 					NavigationHub.Instance?.UpdateProgress(progressUpdate);
 					break;
 				}
-				case InstallationContextMessageRoute.WriteFailure:
+				case InstallationContextMessageRoute.WriteLog:
 				{
 					var exception = PayloadSerializer.Deserialize<string>(serverStream);
 					InstallationContextServer.Logger.Info(exception);
