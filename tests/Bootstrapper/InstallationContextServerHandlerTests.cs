@@ -6,6 +6,13 @@ using Monitor.Installer.WiX.Installer.Client;
 
 namespace Monitor.Tests.WiXBootstrapper;
 
+// The handler reports progress to the static NavigationHub, which other tests replace: run alone.
+[CollectionDefinition(nameof(NavigationHub), DisableParallelization = true)]
+public class NavigationHubCollection
+{
+}
+
+[Collection(nameof(NavigationHub))]
 public class InstallationContextServerHandlerTests
 {
     private sealed class RecordingFileLogger : ISimpleFileLogger
