@@ -54,14 +54,15 @@ namespace Monitor.Installer.WiX.Installer
 			window.ShowDialog();
 
 			completed = window.ClosedByCompletion;
-			windowClosed.Set();
 
 			// Leaving the wizard before configuration is done, or not through its final page,
-			// cancels the setup.
+			// cancels the setup; the cancel is raised before the waits wake, so Apply sees it.
 			if (!completed || !configurationCompleted.WaitOne(0))
 			{
 				UserCanceled?.Invoke();
 			}
+
+			windowClosed.Set();
 		}
 
 		private void OnWindowClosing(object sender, CancelEventArgs arguments)

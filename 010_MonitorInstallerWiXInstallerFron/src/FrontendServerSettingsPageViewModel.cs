@@ -33,6 +33,8 @@ public class FrontendServerSettingsPageViewModel : InstallationPageViewModelBase
         set
         {
             Context.UseHttpsForWebServer = value;
+            // As on the BI server's page, the port follows the protocol.
+            WebServerPort = value ? 443 : 80;
             OnPropertyChanged(() => UseHttpsForWebServer);
             OnPropertyChanged(() => ShowProtocolWarning);
         }
@@ -47,6 +49,7 @@ public class FrontendServerSettingsPageViewModel : InstallationPageViewModelBase
         {
             Context.ServiceUserName = value;
             OnPropertyChanged(() => UserName);
+            UpdateValidation();
         }
     }
 
@@ -76,6 +79,7 @@ public class FrontendServerSettingsPageViewModel : InstallationPageViewModelBase
         {
             var errors = new[]
             {
+                string.IsNullOrWhiteSpace(UserName) ? "User name cannot be empty" : string.Empty,
                 string.IsNullOrEmpty(Password) ? "Password cannot be empty" : string.Empty,
                 Password == PasswordConfirmation ? string.Empty : "Passwords must match"
             }.Where(x => !string.IsNullOrWhiteSpace(x));

@@ -6,6 +6,7 @@ using System.Collections.Concurrent;
 using System.Net;
 using System.Net.Sockets;
 using System.Text;
+using Monitor.Installer.Framework.v2.Net;
 using Newtonsoft.Json.Linq;
 
 namespace Monitor.Installer.Server.v2.StandIn;
@@ -74,9 +75,9 @@ public sealed class LicenceRefusingHttpServer : IDisposable
             body.Length == 0 ? null : JToken.Parse(body));
         Requests.Enqueue(seen);
 
-        var signed = seen.Headers.ContainsKey("X-MON-Signature");
+        var signed = seen.Headers.ContainsKey(WellKnownHeaders.Signature);
         var message = signed
-            ? $"The licence of system {seen.Headers.GetValueOrDefault("X-SystemId")} is not accepted for {seen.Method} {seen.Route}."
+            ? $"The licence of system {seen.Headers.GetValueOrDefault(WellKnownHeaders.SystemId)} is not accepted for {seen.Method} {seen.Route}."
             : $"{seen.Method} {seen.Route} needs a session; sign in with the licence certificate.";
         Console.WriteLine($"{DateTime.Now:s} {seen.Method} {seen.Route}: refused");
 

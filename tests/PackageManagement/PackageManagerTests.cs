@@ -144,13 +144,18 @@ public class PackageManagerTests : IDisposable
             Assert.Empty(pm.Database.InstalledPackages);
     }
 
-    [Fact]
-    public void A_tampered_package_file_is_refused_and_nothing_of_it_is_written()
+    private void Tamper(string packageFile)
     {
-        var path = Path.Combine(Packages, "20.pkg");
+        var path = Path.Combine(Packages, packageFile);
         var file = (SignedComponentFile)new InstallerSerializer().Deserialize(new MemoryStream(File.ReadAllBytes(path)));
         file.Data[^1] ^= 0xFF;
         File.WriteAllBytes(path, file.Serialize());
+    }
+
+    [Fact]
+    public void A_tampered_package_file_is_refused_and_nothing_of_it_is_written()
+    {
+        Tamper("20.pkg");
 
         using var pm = Open();
 
@@ -158,5 +163,17 @@ public class PackageManagerTests : IDisposable
         Assert.False(Directory.Exists(Path.GetDirectoryName(InstalledFile(pm, 2, "B.txt"))));
         Assert.False(Directory.Exists(Path.GetDirectoryName(InstalledFile(pm, 1, "A.txt"))));
         Assert.Empty(pm.Database.InstalledPackages);
+    }
+
+    [Fact]
+    public void A_failed_install_unmarks_the_packages_it_installed_before_so_a_retry_installs_them_again()
+    {
+        Tamper("10.pkg");
+
+        using (var pm = Open())
+            Assert.Throws<CryptographicException>(() => Repair(pm));
+
+        using (var pm = Open())
+            Assert.Empty(pm.Database.InstalledPackages);
     }
 }

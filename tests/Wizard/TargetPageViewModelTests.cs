@@ -14,7 +14,7 @@ public class TargetPageViewModelTests
     public void FrontendServerSettingsNeedMatchingPasswordsAndSkipTheCertificatePageWithoutHttps()
     {
         var context = new FrontendServerInstallationContext();
-        var settings = new FrontendServerSettingsPageViewModel(context);
+        var settings = new FrontendServerSettingsPageViewModel(context) { UserName = "svc" };
         settings.OnLoad();
         Assert.False(settings.IsValid);
 

@@ -17,7 +17,7 @@ namespace Monitor.Installer.Framework.General
             return SignedComponent<Certificate>.LoadFromFile(certificatePath, null);
         }
 
-        public Certificate LoadFromFile(string certificatePath, IPackageManager packageManager)
+        public Certificate LoadFromFile(string certificatePath, PackageManager packageManager)
         {
             return SignedComponent<Certificate>.LoadFromFile(certificatePath, packageManager);
         }

@@ -12,7 +12,7 @@ namespace Monitor.Installer.Framework.General
             return SignedComponent<Database>.LoadFromFile(databasePath);
         }
 
-        public Database LoadFromFile(string databasePath, IPackageManager packageManager)
+        public Database LoadFromFile(string databasePath, PackageManager packageManager)
         {
             return SignedComponent<Database>.LoadFromFile(databasePath, packageManager);
         }

@@ -82,10 +82,6 @@ namespace Monitor.Installer.Framework.General
             return new ObservableCollection<T>(target);
         }
 
-        /// <summary>
-        /// Returns default(TResult) for an empty source. The selector runs for the first element
-        /// only.
-        /// </summary>
         public static void ForEach<T>(this IEnumerable<T> source, Action<T> action)
         {
             foreach (var item in source)
@@ -94,6 +90,10 @@ namespace Monitor.Installer.Framework.General
             }
         }
 
+        /// <summary>
+        /// Returns default(TResult) for an empty source. The selector runs for the first element
+        /// only.
+        /// </summary>
         public static TResult SelectFirst<TSource, TResult>(this IEnumerable<TSource> source, Func<TSource, TResult> selector)
         {
             return source.Select(selector).FirstOrDefault();

@@ -12,7 +12,7 @@ namespace Monitor.Installer.Framework.General
         /// </summary>
         Certificate LoadFromFile(string certificatePath);
 
-        Certificate LoadFromFile(string certificatePath, IPackageManager packageManager);
+        Certificate LoadFromFile(string certificatePath, PackageManager packageManager);
 
         Certificate LoadFromData(byte[] data);
     }

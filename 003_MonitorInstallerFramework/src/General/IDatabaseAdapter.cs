@@ -12,6 +12,6 @@ namespace Monitor.Installer.Framework.General
         /// </summary>
         Database LoadFromFile(string databasePath);
 
-        Database LoadFromFile(string databasePath, IPackageManager packageManager);
+        Database LoadFromFile(string databasePath, PackageManager packageManager);
     }
 }

@@ -15,16 +15,16 @@ namespace Monitor.Installer.Framework.General
         }
 
         /// <summary>
-        /// Elevation goes through the shell ("runas"), which cannot redirect the output; otherwise
-        /// the output is redirected for the caller to read.
+        /// The output is always redirected, since the callers read it. The installer runs elevated
+        /// (the bootstrapper elevates it), so the child inherits those rights; going through the
+        /// shell to elevate would lose the output.
         /// </summary>
         public IProcessAdapter CreateAndStart(string fileName, string arguments, bool requestElevation, string workingDirectory)
         {
             var startInfo = new ProcessStartInfo(fileName, arguments)
             {
-                UseShellExecute = requestElevation,
-                RedirectStandardOutput = !requestElevation,
-                Verb = requestElevation ? "runas" : string.Empty,
+                UseShellExecute = false,
+                RedirectStandardOutput = true,
                 WorkingDirectory = workingDirectory ?? string.Empty
             };
 

@@ -61,7 +61,9 @@ namespace Monitor.Installer.Framework.General
                     throw new CryptographicException($"The signature of the {typeof(T).Name} does not match its content.");
             }
 
-            if (packageManager != null && !TrustedKeys(packageManager).Any(k => k.SequenceEqual(file.PublicKey)))
+            if (packageManager != null
+                && packageManager.Certificate?.GetPublicKey().SequenceEqual(file.PublicKey) != true
+                && packageManager.Database?.IsKeyTrusted(file.PublicKey) != true)
                 throw new CryptographicException($"The {typeof(T).Name} is signed by an untrusted key.");
 
             return (T)serializer.Deserialize(new MemoryStream(file.Data));
@@ -74,15 +76,6 @@ namespace Monitor.Installer.Framework.General
                 serializer.Serialize(stream, value);
                 return stream.ToArray();
             }
-        }
-
-        private static IEnumerable<byte[]> TrustedKeys(IPackageManager packageManager)
-        {
-            if (packageManager.Certificate != null)
-                yield return packageManager.Certificate.GetPublicKey();
-            if (packageManager.Database != null)
-                foreach (var key in packageManager.Database.TrustedKeys)
-                    yield return key;
         }
     }
 

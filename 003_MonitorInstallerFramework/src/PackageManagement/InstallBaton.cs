@@ -156,7 +156,7 @@ namespace Monitor.Installer.Framework.PackageManagement
 
     public static class InstallBatonExtensions
     {
-        public static void RecalculateAffectedFiles(this InstallBaton baton, IPackageManager packageManager )
+        public static void RecalculateAffectedFiles(this InstallBaton baton, PackageManager packageManager )
         {
             // Counts only packages whose product can be installed. A package whose product is
             // unknown is counted.

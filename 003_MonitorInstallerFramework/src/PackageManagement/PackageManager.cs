@@ -195,8 +195,8 @@ namespace Monitor.Installer.Framework.PackageManagement
 
         /// <summary>
         /// Installs each package in order. A package that is installed and whose files are intact
-        /// is left alone unless forced. When one fails, the logic of those already installed is
-        /// rolled back in reverse and the exception is rethrown.
+        /// is left alone unless forced. When one fails, the packages already installed are unmarked
+        /// and their logic rolled back, in reverse, and the exception is rethrown.
         /// </summary>
         private void InstallPackages(InstallBaton baton, IEnumerable<PackageInformation> packages, object dataContext, bool force)
         {
@@ -236,12 +236,24 @@ namespace Monitor.Installer.Framework.PackageManagement
                     }
 
                     // The older package of the product stays on disk as an orphaned folder.
+                    var currentTargets = current?.IsInstalledBy;
+                    var targets = information.IsInstalledBy;
                     if (current != null && current != information)
                         current.IsInstalledBy = null;
 
                     information.SetPackageInstalled().SetPackageInstalledBy(Environment.UserName);
                     Database.MarkAsInstalled(information, this);
                     SaveDatabase();
+                    // Rolled back before the package's own logic, so a retry installs it again.
+                    transaction.Add(new PackageLogicRollbackAction(() =>
+                    {
+                        information.IsInstalledBy = targets;
+                        if (current != null && current != information)
+                            current.IsInstalledBy = currentTargets;
+                        if (targets == null)
+                            Database.MarkAsDeleted(information, this);
+                        SaveDatabase();
+                    }));
                 }
             }
             catch

@@ -16,6 +16,6 @@ public class FrontendServerInstallPipelineFactory(IPipelineBuilderFactory pipeli
             .Add<InstallPackageStep>()
             .Add<ApplyAppsettingsStep>()
             .Add<InstallServiceStep>()
-            .Build(PipelineAbortMode.Always);
+            .Build();
     }
 }
