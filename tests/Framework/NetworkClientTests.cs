@@ -5,6 +5,8 @@ using Monitor.Installer.Framework.Network;
 
 namespace Monitor.Tests.Framework;
 
+// The client reads its port from DEBUGMONITORINSTALLPORT, which the tests of that collection set too.
+[Collection("DEBUGMONITORINSTALLPORT")]
 public class NetworkClientTests
 {
     [Fact]

@@ -11,6 +11,7 @@ namespace Monitor.Tests.WiX;
 /// The view-model bases of 006 through the client target's page view models, as the installer
 /// window drives them through IInstallationPageNavigation.
 /// </summary>
+[Collection(nameof(NavigationHub))]
 public class PageViewModelTests
 {
     [Fact]
