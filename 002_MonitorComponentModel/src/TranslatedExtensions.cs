@@ -46,7 +46,7 @@ public static class TranslatedExtensions
 
     /// <summary>
     /// Lazy; yields in caller order, and items may be null. Example: languages [fr, en], system en,
-    /// PreferSystemLanguage gives fr, system, en; otherwise fr, en, system.
+    /// PreferSystemTranslation gives fr, system, en; otherwise fr, en, system.
     /// </summary>
     private static IEnumerable<T> GetOrderedTranslations<T>(this ITranslated<T> translated, SystemTranslationSelectionBehavior behavior, BusinessKey<LanguageCode> systemlanguage, params BusinessKey<LanguageCode>[] languages)
         where T : class, ITranslation
