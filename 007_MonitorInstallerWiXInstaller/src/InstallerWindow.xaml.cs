@@ -36,8 +36,8 @@ namespace Monitor.Installer.WiX.Installer
 			var bi = new BitmapImage();
 			bi.BeginInit();
 			// The resource is copied into a MemoryStream, so the image does not depend on the
-			// resource stream, which is disposed here. The stream is returned at position end;
-			// BitmapImage reads it as given.
+			// resource stream, which is disposed here. The stream is rewound before it is returned,
+			// as BitmapImage reads it from its current position.
 			bi.StreamSource = GetheaderStream();
 			bi.EndInit();
 
@@ -59,6 +59,7 @@ namespace Monitor.Installer.WiX.Installer
 				resourceStream.CopyTo(result);
 			}
 
+			result.Position = 0;
 			return result;
 		}
 

@@ -56,6 +56,8 @@ namespace Monitor.Installer.WiX.Installer.Server
             base.OnLoad();
             // Rebuilt on every load, so an engine change made after going back is picked up.
             Initialize(Context.DatabaseSettings);
+            OnPropertyChanged(nameof(DatabaseLogins));
+            OnPropertyChanged(nameof(DatabaseMappings));
         }
 
         /// <summary>

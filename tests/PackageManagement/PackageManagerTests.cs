@@ -168,6 +168,13 @@ public class PackageManagerTests : IDisposable
     [Fact]
     public void A_failed_install_unmarks_the_packages_it_installed_before_so_a_retry_installs_them_again()
     {
+        // The second package fails while it is marked: its installed-notice to the server is lost.
+        using (var pm = new PackageManager(Settings, new SecondInstalledNoticeFails(), new CertificateAdapter(), new DatabaseAdapter()))
+            Assert.Throws<IOException>(() => Repair(pm));
+
+        using (var pm = Open())
+            Assert.Empty(pm.Database.InstalledPackages);
+
         Tamper("10.pkg");
 
         using (var pm = Open())
@@ -175,5 +182,21 @@ public class PackageManagerTests : IDisposable
 
         using (var pm = Open())
             Assert.Empty(pm.Database.InstalledPackages);
+    }
+
+    private sealed class SecondInstalledNoticeFails : INetworkClientFactory
+    {
+        private int notices;
+
+        public INetworkClient CreateInstance() => new Client(this);
+
+        private sealed class Client(SecondInstalledNoticeFails factory) : LocalClient, INetworkClient
+        {
+            public new void Send(INetworkAction action)
+            {
+                if (action is StateChangeAction { InstalledBy: not null } && ++factory.notices == 2)
+                    throw new IOException("The connection to the installer server was lost");
+            }
+        }
     }
 }

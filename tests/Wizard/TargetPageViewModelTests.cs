@@ -1,12 +1,14 @@
 using Monitor.Installer.Framework.General;
+using Monitor.Installer.Framework.Unwanted;
 using Monitor.Installer.WiX.Installer.FrontendServer;
+using Server = Monitor.Installer.WiX.Installer.Server;
 using WebServer = Monitor.Installer.WiX.Installer.WebServer;
 
 namespace Monitor.Tests.Wizard;
 
 /// <summary>
-/// The settings, certificate, folder and confirmation pages of 010 and 012: validity and the page
-/// positions they navigate to.
+/// The settings, certificate, folder and confirmation pages of 010 and 012 (validity and the page
+/// positions they navigate to), and 011's database logins page.
 /// </summary>
 public class TargetPageViewModelTests
 {
@@ -76,5 +78,27 @@ public class TargetPageViewModelTests
 
         Assert.Equal(PageIndex.ServerSelectionPage, new InstallationDirectoryPageViewModel(typed, new FileSystemAdapter()).PreviousIndex);
         Assert.Null(new WebServer.InstallationDirectoryPageViewModel(found, new FileSystemAdapter()).PreviousIndex);
+    }
+
+    [Fact]
+    public void ServerLoginsPageTellsItsBindingsOfTheListsItFillsOnLoad()
+    {
+        // The factory's defaults protect their passwords with DPAPI, which is Windows only.
+        var login = new Login { Username = "MonitorAdmin", Password = [1] };
+        var settings = new DatabaseEngineSettings { Controller = login, Admin = login, Application = login, Extensions = login, Mappings = [new DatabaseMapping { Number = "SYS" }] };
+        var context = new Server.ServerInstallationContext { DatabaseSettings = settings };
+        var logins = new Server.DatabaseLoginsVm(context);
+        var changed = new List<string>();
+        logins.PropertyChanged += (_, e) => changed.Add(e.PropertyName);
+
+        logins.OnLoad();
+
+        Assert.Contains(nameof(logins.DatabaseLogins), changed);
+        Assert.Contains(nameof(logins.DatabaseMappings), changed);
+        Assert.Equal(4, logins.DatabaseLogins.Length);
+        Assert.False(logins.OnNext());
+
+        logins.DatabaseMappings[0].Name = "MonitorSystem";
+        Assert.True(logins.OnNext());
     }
 }

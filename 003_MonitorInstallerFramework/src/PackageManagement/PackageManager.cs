@@ -241,10 +241,8 @@ namespace Monitor.Installer.Framework.PackageManagement
                     if (current != null && current != information)
                         current.IsInstalledBy = null;
 
-                    information.SetPackageInstalled().SetPackageInstalledBy(Environment.UserName);
-                    Database.MarkAsInstalled(information, this);
-                    SaveDatabase();
-                    // Rolled back before the package's own logic, so a retry installs it again.
+                    // Added before the marking, so a marking that fails halfway is undone too; rolled
+                    // back before the package's own logic, so a retry installs it again.
                     transaction.Add(new PackageLogicRollbackAction(() =>
                     {
                         information.IsInstalledBy = targets;
@@ -254,6 +252,9 @@ namespace Monitor.Installer.Framework.PackageManagement
                             Database.MarkAsDeleted(information, this);
                         SaveDatabase();
                     }));
+                    information.SetPackageInstalled().SetPackageInstalledBy(Environment.UserName);
+                    Database.MarkAsInstalled(information, this);
+                    SaveDatabase();
                 }
             }
             catch
