@@ -43,7 +43,7 @@ namespace Monitor.AvailabilityModel
                     {
                         // The checker sets the exception only when the request throws; a
                         // non-success status leaves it null.
-                        errors.Add(exception!);
+                        errors.Add(exception ?? new Exception($"Address '{address}' is not available."));
                     }
                     else
                     {

@@ -34,13 +34,14 @@ public class ServiceProxyAddressProviderTests
             {
                 var context = await http.GetContextAsync();
                 Interlocked.Increment(ref requests);
-                context.Response.StatusCode = 200;
+                context.Response.StatusCode = context.Request.Url!.AbsolutePath.EndsWith("/down/") ? 503 : 200;
                 context.Response.Close();
             }
         });
         var list = new AddressList(new()
         {
             [ServiceProxyRegion.Europe] = new[] { $"http://127.0.0.1:{FreePort()}/", answering },
+            [ServiceProxyRegion.China] = new[] { answering + "down/" },
             [ServiceProxyRegion.Asia] = Array.Empty<string>(),
         });
         var provider = new ServiceProxyAddressProvider(list, new ServiceProxyAvailabilityChecker());
@@ -49,6 +50,8 @@ public class ServiceProxyAddressProviderTests
         Assert.Equal(answering, provider.GetAddress(ServiceProxyRegion.Europe));
         Assert.Equal(1, requests);
         Assert.Throws<AddressNotAvailableException>(() => provider.GetAddress(ServiceProxyRegion.Asia));
+        // An address that answers with an error status is refused like one that does not answer.
+        Assert.Throws<AddressNotAvailableException>(() => provider.GetAddress(ServiceProxyRegion.China));
         http.Stop();
     }
 }
