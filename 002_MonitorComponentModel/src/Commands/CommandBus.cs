@@ -84,12 +84,21 @@ public class GenericUpdateCommandHandler<TEntity> : ICommandHandler<IGenericComm
 {
     public IEnumerable<TEntity> Handle(IEnumerable<TEntity> input, IGenericCommand<TEntity> command)
     {
+        var replaced = false;
         foreach (var sourceEntity in input)
         {
-            yield return sourceEntity; // return each item
+            if (Equals(sourceEntity, command.Entity))
+            {
+                replaced = true;
+                yield return command.Entity; // replace the matching item
+            }
+            else
+            {
+                yield return sourceEntity; // return each other item
+            }
         }
 
-        foreach (var updatedEntity in new[] { command.Entity })
+        foreach (var updatedEntity in replaced ? new TEntity[0] : new[] { command.Entity })
         {
             yield return updatedEntity;
         }
