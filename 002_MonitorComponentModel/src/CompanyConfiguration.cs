@@ -16,7 +16,9 @@ namespace Monitor.ComponentModel
 
 		public CompanyConfiguration DeepClone()
 		{
-			return (CompanyConfiguration)MemberwiseClone();
+			var clone = (CompanyConfiguration)MemberwiseClone();
+			clone.AvailableFilePaths = AvailableFilePaths == null ? null : (string[])AvailableFilePaths.Clone();
+			return clone;
 		}
 	}
 }
