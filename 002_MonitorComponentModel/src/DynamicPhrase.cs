@@ -183,6 +183,7 @@ namespace Monitor.ComponentModel
         public virtual DynamicPhrase DeepCopy(IParent parent)
         {
             DynamicPhrase result = new DynamicPhrase(parent);
+            result.text = this.text;
             CopyTranslations(result);
             return result;
         }
