@@ -56,8 +56,8 @@ namespace Monitor.ComponentModel.FormatProviders
         {
             if (!(arg is IFormattable))
             {
-                // Non-formattable values fall back to ToString, so a null arg throws here.
-                return arg.ToString();
+                // Non-formattable values fall back to ToString; a null arg gives an empty string.
+                return arg == null ? string.Empty : arg.ToString();
             }
             else if (format == null)
             {
@@ -94,7 +94,7 @@ namespace Monitor.ComponentModel.FormatProviders
 
         /// <summary>
         /// Only ICustomFormatter is served, so string.Format routes every argument through Format
-        /// above; other requests get null.
+        /// above; other requests are answered by the invariant base culture.
         /// </summary>
         public override object GetFormat(Type formattype)
         {
@@ -104,7 +104,7 @@ namespace Monitor.ComponentModel.FormatProviders
             }
             else
             {
-                return null;
+                return base.GetFormat(formattype);
             }
         }
 
