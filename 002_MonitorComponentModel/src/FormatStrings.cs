@@ -5,9 +5,9 @@ public static class FormatStrings
     public const string IntegerMaxLength6Min1 = "#####0";
     public const string IntegerMaxLength4Min1 = "###0";
     /// <summary>
-    /// hh is the 12-hour clock with no AM/PM marker, unlike HH below.
+    /// HH is the 24-hour clock, matching the format below.
     /// </summary>
-    public const string DateFormatStringDateTime = "yyyy-MM-dd hh:mm:ss";
+    public const string DateFormatStringDateTime = "yyyy-MM-dd HH:mm:ss";
     public const string DateFormatStringDateTimeWithMilliseconds = "yyyy-MM-dd HH:mm:ss:fff";
     public const string DateFormatStringDate = "yyyy-MM-dd";
     public const string D = "D";
