@@ -22,6 +22,11 @@ public abstract class IdentityEquatable : IHasIdentity, IEquatable<IdentityEquat
 
     public bool Equals(IdentityEquatable other)
     {
+        if (other is null)
+        {
+            return false;
+        }
+
         var o = other.GetIdentity();
         var i = GetIdentity();
 
