@@ -58,7 +58,7 @@ namespace Monitor.ComponentModel
         {
             // A func that returns null is called again on every Eval, since null is never kept as
             // a result.
-            if (value == null)
+            if (value == null && func != null)
             {
                 value = func();
             }
