@@ -516,7 +516,7 @@ public static class MonitorDatabaseDialectExtensions
 	{
 		if (dialect == MonitorDatabaseDialect.PostgreSql)
 		{
-			return $"DATE_PART('second', ({endDate})::timestamp - ({startDate})::timestamp)";
+			return $"DATE_PART('epoch', ({endDate})::timestamp - ({startDate})::timestamp)";
 		}
 		return $"DATEDIFF(second, {startDate}, {endDate})";
 	}
@@ -525,7 +525,7 @@ public static class MonitorDatabaseDialectExtensions
 	{
 		if (dialect == MonitorDatabaseDialect.PostgreSql)
 		{
-			return $"{column} + {days} * INTERVAL '1 day'";
+			return $"{column} + ({days}) * INTERVAL '1 day'";
 		}
 		return $"DATEADD(Day, {days}, {column})";
 	}
@@ -679,7 +679,7 @@ public static class MonitorDatabaseDialectExtensions
 		{
 			string minuteOffset = "(-DATE_PART('timezone_minute', " + columnName + ") * interval '1 minute')";
 			string hourOffset = "(-DATE_PART('timezone_hour', " + columnName + ") * interval '1 hour')";
-			return $"CASE WHEN {columnName} = '-infinity' THEN '-infinity' ELSE cast({columnName} + {hourOffset} + {minuteOffset} as {dateTimeType}) END";
+			return $"CASE WHEN {columnName} = '-infinity' THEN '-infinity' ELSE cast({columnName} + {hourOffset} + {minuteOffset} as timestamp) END";
 		}
 		return $"CASE when cast({columnName} as date) = '{DateOnly.MinValue:o}' then cast({columnName} as {dateTimeType}) else cast(switchoffset({columnName}, 0) as {dateTimeType}) END";
 	}
