@@ -31,9 +31,13 @@ namespace Monitor.ComponentModel.ObjectModel
         public void Post(T task)
         {
             tasks.Enqueue(task);
-            if (!threadRunning)
+            lock (tasks)
             {
-                new Thread(Run).Start();
+                if (!threadRunning)
+                {
+                    threadRunning = true;
+                    new Thread(Run).Start();
+                }
             }
         }
 
@@ -75,7 +79,15 @@ namespace Monitor.ComponentModel.ObjectModel
             }
             finally
             {
-                threadRunning = false;
+                lock (tasks)
+                {
+                    threadRunning = false;
+                    if (HasPendingTasks)
+                    {
+                        threadRunning = true;
+                        new Thread(Run).Start();
+                    }
+                }
             }
         }
 
