@@ -26,7 +26,7 @@ namespace Monitor.ComponentModel.ObjectModel
                 // before the new value is stored, so handlers reading Value still see the old one.
                 if (ValueChanged != null)
                 {
-                    if (Value.CompareTo(value) != 0)
+                    if (Value == null ? value != null : Value.CompareTo(value) != 0)
                     {
                         ValueChanged(this, new ValueChangedEventArgs<T>(Value, value));
                     }
