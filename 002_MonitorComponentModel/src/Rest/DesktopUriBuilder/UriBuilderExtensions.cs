@@ -33,11 +33,11 @@ namespace Monitor.ComponentModel.Rest.DesktopUriBuilder
 
         public static UriBuilder SetQueryParam(this UriBuilder uri, string key, string value)
         {
-            // Rebuilding through a dictionary keeps one entry per key. Keys and values are written
-            // back as stored, with no escaping added here.
+            // Rebuilding through a dictionary keeps one entry per key. The parsed values come back
+            // unescaped, so every value is escaped again as it is written.
             var allParams = uri.ParseQuery().ToDictionary(x => x.Key, x => x.Value);
             allParams[key] = value;
-            var allParamStrings = allParams.Select(kvp => $"{kvp.Key}={kvp.Value}");
+            var allParamStrings = allParams.Select(kvp => $"{kvp.Key}={Uri.EscapeDataString(kvp.Value ?? string.Empty)}");
             var newQuery = string.Join("&", allParamStrings);
             // The Query setter adds the leading '?', so none is written here.
             uri.Query = newQuery;
@@ -54,7 +54,7 @@ namespace Monitor.ComponentModel.Rest.DesktopUriBuilder
             allParams.Remove(key);
 
             var newQuery = allParams
-                .Select(pair => pair.Key == null ? pair.Value : $"{pair.Key}={pair.Value}")
+                .Select(pair => pair.Key == null ? pair.Value : $"{pair.Key}={Uri.EscapeDataString(pair.Value)}")
                 .ToConcatenatedString("&");
 
             uri.Query = newQuery;
@@ -94,7 +94,7 @@ namespace Monitor.ComponentModel.Rest.DesktopUriBuilder
                 var match = matches[i];
                 if (match.Groups["name"].Value == key)
                 {
-                    value = match.Groups["value"].Value;
+                    value = Uri.UnescapeDataString(match.Groups["value"].Value);
                     return true;
                 }
             }
