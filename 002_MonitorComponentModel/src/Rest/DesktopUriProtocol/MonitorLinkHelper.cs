@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Net;
 using System.Text;
 using Monitor.ComponentModel.Utils;
 
@@ -97,7 +98,7 @@ namespace Monitor.ComponentModel.Rest.DesktopUriProtocol
         public string AsHtml(string procedureName, string searchableIdentity)
         {
             return
-                $"<a href='{link}'>{GetLinkText(procedureName, searchableIdentity)}</a>";
+                $"<a href='{WebUtility.HtmlEncode(link)}'>{WebUtility.HtmlEncode(GetLinkText(procedureName, searchableIdentity))}</a>";
         }
 
         private string GetLinkText(string procedureName, string searchableIdentity)
