@@ -29,7 +29,7 @@ namespace Monitor.ComponentModel
 
 		public override int GetHashCode()
 		{
-			return RawText?.GetHashCode() ?? -1;
+			return Text?.GetHashCode() ?? -1;
 		}
 
 		public static RichText FromComment(ICommentLight comment)
