@@ -39,7 +39,7 @@ namespace Monitor.ComponentModel
 
 		public override int GetHashCode()
 		{
-			return RawTextBytes?.GetHashCode() ?? -1;
+			return (RawTextBytes ?? new byte[] { }).Aggregate(17, (hash, b) => unchecked(hash * 31 + b));
 		}
 	}
 }
