@@ -12,8 +12,11 @@ namespace Monitor.ComponentModel.SystemExtensions
         {
             if (e == null) return Enumerable.Empty<T>();
 
-            IEnumerable<T> children = 
-                e.SelectMany(c => FlattenTree(f(c), f));
+            IEnumerable<T> children = new[] { e }.SelectMany(level =>
+            {
+                List<T> next = level.SelectMany(c => f(c) ?? Enumerable.Empty<T>()).ToList();
+                return next.Count == 0 ? Enumerable.Empty<T>() : FlattenTree(next, f);
+            });
 
             // Each level comes before its descendants, so A with a child B gives [A, B]. The
             // result is lazy, so f runs again on every enumeration.
