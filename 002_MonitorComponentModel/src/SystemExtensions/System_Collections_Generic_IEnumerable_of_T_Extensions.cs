@@ -241,7 +241,8 @@ namespace Monitor.ComponentModel.SystemExtensions
         {
             // The action runs immediately at the call, not during enumeration. First throws on an
             // empty sequence.
-            headAction(@this.First());
+            if (headAction != null)
+                headAction(@this.First());
             return @this;
         }
 
