@@ -117,9 +117,9 @@ namespace Monitor.ComponentModel.Time
             thisYearStartTransition = GetAdjustmentDate(thisYearRule.DaylightTransitionStart, asOfYear);
             thisYearEndTransition = GetAdjustmentDate(thisYearRule.DaylightTransitionEnd, asOfYear);
 
-            // Returns this year's start if it has not passed yet, otherwise this year's end,
+            // Returns the earlier of this year's start and end that has not passed yet,
             // otherwise next year's start.
-            if (thisYearStartTransition >= asOfTime)
+            if (thisYearStartTransition >= asOfTime && (thisYearEndTransition < asOfTime || thisYearStartTransition <= thisYearEndTransition))
             {
                 baseUtcOffset = thisYearRule.BaseUtcOffsetDelta;
                 daylightDelta = thisYearRule.DaylightDelta;
@@ -159,7 +159,7 @@ namespace Monitor.ComponentModel.Time
             if (transitionTime.IsFixedDateRule)
                 return new DateTime(year, transitionTime.Month, transitionTime.Day);
 
-            Calendar cal = CultureInfo.CurrentCulture.Calendar;
+            Calendar cal = CultureInfo.InvariantCulture.Calendar;
             // The first day of the nth week; for example, week 2 starts on day 8.
             int firstWeek = transitionTime.Week * 7 - 6;
             int firstDayOfWeek = (int)cal.GetDayOfWeek(new DateTime(year, transitionTime.Month, 1));
