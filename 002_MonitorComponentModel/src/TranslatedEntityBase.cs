@@ -203,6 +203,7 @@ public abstract class TranslatedEntityBase<TContract, TImpl> : EventSourceAggreg
 			if(item != null)
 			{
 				translations.Add(item);
+				fastLookup.Value[item.LanguageId.Key] = item;
 			}
 			return item;
 		}
@@ -288,7 +289,7 @@ public abstract class TranslatedEntityBase<TContract, TImpl> : EventSourceAggreg
 
 	public virtual TValue GetTranslationValue<TValue>(ITranslationPropertyAccessor<TContract, TValue> accessor, BusinessKey<LanguageCode> systemLanguageId, BusinessKey<LanguageCode> requestedLanguageId, SystemTranslationSelectionBehavior behavior)
 	{
-		if (behavior == SystemTranslationSelectionBehavior.PreferAlternateTranslation)
+		if (requestedLanguageId != systemLanguageId || behavior == SystemTranslationSelectionBehavior.PreferAlternateTranslation)
 		{
 			TContract translation = TryGetTranslation(requestedLanguageId);
 			if (translation != default(TContract))
