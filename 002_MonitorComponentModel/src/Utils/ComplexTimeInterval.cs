@@ -353,14 +353,14 @@ namespace Monitor.ComponentModel.Utils
                     return false;
                 }
 
-                return Difference(timeIntervalBasedEquals).IsEmpty;
+                return Difference(timeIntervalBasedEquals).IsEmpty && timeIntervalBasedEquals.Difference(this).IsEmpty;
             }
 			return Equals(complexBasedEquals);
         }
 
         public bool Equals(ComplexTimeInterval other)
         {
-            return Difference(other).IsEmpty;
+            return Difference(other).IsEmpty && other.Difference(this).IsEmpty;
         }
 
         public override int GetHashCode()
