@@ -261,7 +261,7 @@ public class ExpressionTreeEqualityComparer : IEqualityComparer<Expression>
                 return node;
             }
             // Arguments must match in order, and the constructor must be the same.
-            equals = new ExpressionCollectionComparer(ne.Arguments).Equals(node.Arguments) && ne.Constructor.Equals(node.Constructor);
+            equals = new ExpressionCollectionComparer(ne.Arguments).Equals(node.Arguments) && ne.Constructor == node.Constructor;
             return null;
         }
     }
