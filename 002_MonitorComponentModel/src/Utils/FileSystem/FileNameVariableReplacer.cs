@@ -57,7 +57,7 @@ namespace Monitor.ComponentModel.Utils.FileSystem
                                                            { 'Y', x => x.ToString("yyyy") },
                                                            { 'm', x => x.ToString("MM") },
                                                            { 'W', x => s_weekOfYearMonday(x).ToString() },
-                                                           { 'w', x => s_weekOfYearMonday(x).ToString() },
+                                                           { 'w', x => ((int)x.DayOfWeek).ToString() },
                                                            { 'U', x => s_weekOfYearSunday(x).ToString() },
                                                            { 'a', x => x.ToString("ddd") },
                                                            { 'A', x => x.ToString("dddd") },
