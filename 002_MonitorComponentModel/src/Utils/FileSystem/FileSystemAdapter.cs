@@ -78,11 +78,15 @@ namespace Monitor.ComponentModel.Utils.FileSystem
 
         public byte[] ReadAllBytes(IFileInfo fileInfo)
         {
-            // The buffer is sized from the stream length up front, and the count is cast to int.
+            // The buffer is sized from the stream length up front and filled by as many reads as it takes.
             using (Stream file = fileInfo.OpenRead())
             {
                 byte[] bytes = new byte[file.Length];
-                file.Read(bytes, 0, (int)file.Length);
+                int offset = 0, read;
+                while (offset < bytes.Length && (read = file.Read(bytes, offset, bytes.Length - offset)) > 0)
+                {
+                    offset += read;
+                }
                 return bytes;
             }
         }
