@@ -25,16 +25,18 @@ namespace Monitor.ComponentModel.Utils.FileSystem
             try
             {
                 DirectorySecurity security = new DirectoryInfo(fileSystemInfo.FullName).GetAccessControl();
-                rules = security.GetAccessRules(true, true, typeof(NTAccount));
+                rules = security.GetAccessRules(true, true, typeof(SecurityIdentifier));
                 var accessRules = rules;
-                // Returns true as soon as any inherited or explicit rule shares a bit with
-                // accessType. When no rule matches, result stays true; only an exception yields
-                // false.
+                using var identity = WindowsIdentity.GetCurrent();
+                // Returns whether the first inherited or explicit rule for the current user or one
+                // of its groups that shares a bit with accessType is an allow rule. When no rule
+                // matches, result stays true; only an exception yields false.
                 foreach (FileSystemAccessRule rule in accessRules)
                 {
-                    if ((rule.FileSystemRights & accessType) > 0)
+                    if ((rule.FileSystemRights & accessType) > 0
+                        && (rule.IdentityReference.Equals(identity.User) || identity.Groups?.Contains(rule.IdentityReference) == true))
                     {
-                        return result;
+                        return rule.AccessControlType == AccessControlType.Allow;
                     }
                 }
             }
