@@ -12,14 +12,15 @@ namespace Monitor.ComponentModel.Utils
         /// </summary>
         public void Append(long value, StringBuilder builder)
         {
+            if (value < 0) builder.Append('-');
             var idx = builder.Length;
             long next = 0;
             do
             {
                 next = value % NumericSystemBase;
                 value /= NumericSystemBase;
-                builder.Insert(idx, next);
-            } while (value > 0);
+                builder.Insert(idx, next < 0 ? -next : next);
+            } while (value != 0);
         }
     }
 }
