@@ -191,7 +191,7 @@ namespace Monitor.ComponentModel.Utils
             {
                 // "--name=value" splits at the first '=' only, so the value may itself contain
                 // '='. For an option without an argument, any "=value" is ignored.
-                var split = arg.Split(new []{'='}, 2, StringSplitOptions.RemoveEmptyEntries);
+                var split = arg.Split(new []{'='}, 2, StringSplitOptions.None);
                 var longOpt = split.Length == 2 ? split[0] : arg;
                 var match = options.FirstOrDefault(o => o.MatchLong(longOpt));
                 if (match == null)
