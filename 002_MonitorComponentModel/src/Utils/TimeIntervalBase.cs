@@ -197,7 +197,7 @@ namespace Monitor.ComponentModel.Utils
 
         public override int GetHashCode()
         {
-            return this.ToString().GetHashCode();
+            return this.IsEmpty ? 0 : unchecked((this.Start.GetHashCode() * 397) ^ this.End.GetHashCode());
         }
     }
 }
