@@ -29,17 +29,17 @@ namespace Monitor.ComponentModel.Utils
         /// <returns>The results as a dictionary.</returns>
         public static IReadOnlyDictionary<string, string> ParseQueryString(string query)
         {
-            query = 
+            Func<string, string> decode = value =>
                     (new Func<string, string>[]
                         {
                             s => s.Replace('+', ' '),
                             s => Uri.UnescapeDataString(s)
                         }).Aggregate(
-                        query, (x, y) => y(x));
+                        value, (x, y) => y(x));
 
             return s_regex.Matches(query)
                 .OfType<Match>()
-                .ToDictionaryUseLastValue(x => x.Groups["key"].Value, x => x.Groups["value"].Value);
+                .ToDictionaryUseLastValue(x => decode(x.Groups["key"].Value), x => decode(x.Groups["value"].Value));
         }
 
         /// <summary>
