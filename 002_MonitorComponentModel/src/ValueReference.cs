@@ -6,7 +6,7 @@ namespace Monitor.ComponentModel
     public class ValueReference<T>
     {
         public T Value { get; set; }
-        public override string ToString() => Value.ToString();
+        public override string ToString() => Value?.ToString() ?? string.Empty;
     }
 
     public class ValueReference
