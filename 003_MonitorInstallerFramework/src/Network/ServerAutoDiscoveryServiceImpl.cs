@@ -34,7 +34,8 @@ namespace Monitor.Installer.Framework.Network
         {
             const int receiveTimeout = 2000;
             const int period = 30000;
-            var client = new UdpClient();
+            var client = new UdpClient { EnableBroadcast = true };
+            IAsyncResult receiveResult = null;
             var buffer = new byte[16];
             var request = TimeSpan.FromSeconds(receiveTimeout / 1000d);
 
@@ -50,12 +51,15 @@ namespace Monitor.Installer.Framework.Network
                     {
                         var endpoint = new IPEndPoint(address, BroadcastPort);
                         client.BeginSend(buffer, buffer.Length, endpoint, EndSendCallback, client);
-                        var receiveResult = client.BeginReceive(null, null);
+                        if (receiveResult == null)
+                            receiveResult = client.BeginReceive(null, null);
                         receiveResult.AsyncWaitHandle.WaitOne(request);
                         if (receiveResult.IsCompleted)
                         {
                             IPEndPoint e = null;
-                            var receiveBytes = client.EndReceive(receiveResult, ref e);
+                            var completedResult = receiveResult;
+                            receiveResult = null;
+                            var receiveBytes = client.EndReceive(completedResult, ref e);
                             HandleReceivedPackage(receiveBytes, e);
                         }
                     }
