@@ -53,7 +53,7 @@ namespace Monitor.Installer.Framework.PackageManagement
                 installationTransactionContext.Log("Starting process [{0}]", assemblyFile.FullName);
                 var process = Process.Start( new ProcessStartInfo{
                     FileName = assemblyFile.FullName,
-                    Arguments = file.FullName,
+                    Arguments = "\"" + file.FullName + "\"",
                     UseShellExecute = false,
                     CreateNoWindow = true,
                     WorkingDirectory = assemblyFile.Directory.FullName
