@@ -33,7 +33,8 @@ public class BootstrapperTests
         public void CloseSplashScreen() { }
     }
 
-    // A silent run: it detects and plans; here it then stops where it creates its hidden WPF window.
+    // A silent run: it detects and plans; here it then stops where it creates its hidden WPF window,
+    // and the failure ends it with 1603 though the event log cannot be written.
     [Theory]
     [InlineData(LaunchAction.Install, RequestState.ForceAbsent)]
     [InlineData(LaunchAction.Uninstall, RequestState.None)]
@@ -51,5 +52,6 @@ public class BootstrapperTests
 
         Assert.Equal(new[] { "Detect", "Plan " + action }, engine.Calls.Take(2));
         Assert.Equal(relatedBundleState, engine.RelatedBundleState);
+        Assert.Equal("Quit 1603", engine.Calls.Last());
     }
 }

@@ -93,9 +93,8 @@ public class Bootstrapper : BootstrapperApplication
 		};
 
 		CancellationTokenSource cancellationTokenSource = new CancellationTokenSource();
-		// The same token bounds the pipe server tasks and the final wait, so a silent install
-		// waits at most two minutes for the packages to fetch the context.
-		cancellationTokenSource.CancelAfter(TimeSpan.FromMinutes(2.0));
+		// The token stops the pipe server tasks once the final wait is over; a silent install
+		// waits at most two minutes after completion for the packages to fetch the context.
 		CancellationToken cancellationToken = cancellationTokenSource.Token;
 		// Started before Apply so the pipes exist when the packages connect during execution.
 		var installationContextServerTasks = StartInstallationContextServer(bundleInfo, cancellationToken);
@@ -168,9 +167,10 @@ public class Bootstrapper : BootstrapperApplication
 			// packages have read the context.
 			if (installationContextServerTasks != null && this.RunningSilent)
 			{
-				Task.WaitAll(installationContextServerTasks, cancellationToken);
+				Task.WaitAll(installationContextServerTasks, TimeSpan.FromMinutes(2.0));
 			}
 			
+			cancellationTokenSource.Cancel();
 			e.Quit(0);
 		});
 	}
@@ -252,7 +252,14 @@ public class Bootstrapper : BootstrapperApplication
 
 	private void Log(string message)
 	{
-		EventLog.WriteEntry("Bootstrapper.Log", message, EventLogEntryType.Error);
+		try
+		{
+			EventLog.WriteEntry("Bootstrapper.Log", message, EventLogEntryType.Error);
+		}
+		catch (Exception)
+		{
+			// The event source may be unavailable; the engine log still receives the message.
+		}
 		engine.Log(LogLevel.Error, message);
 	}
 
