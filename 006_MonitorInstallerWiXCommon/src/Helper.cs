@@ -30,8 +30,16 @@ public class Helper
             return false;
         }
 
+        using var identity = WindowsIdentity.GetCurrent();
+
         foreach (FileSystemAccessRule rule in rules)
         {
+            if (!rule.IdentityReference.Equals(identity.User)
+                && (identity.Groups == null || !identity.Groups.Contains(rule.IdentityReference)))
+            {
+                continue;
+            }
+
             // A rule holding only some of the Write bits matches neither allow nor deny here.
             if (((int)FileSystemRights.Write & (int)rule.FileSystemRights) == (int)FileSystemRights.Write)
             {
