@@ -89,13 +89,21 @@ namespace Monitor.Installer.WiX.Installer.Client
             }
 
             // The server is stored by host name, resolved from the discovered IP address.
-            var hostEntry = dnsWrapper.GetHostEntry(discoveryResult[0].IpAddress);
-
-            Context.SelectedServer = new ServerInformation()
+            try
             {
-                Address = hostEntry.HostName,
-                EnvironmentId = discoveryResult[0].EnvironmentId
-            };
+                var hostEntry = dnsWrapper.GetHostEntry(discoveryResult[0].IpAddress);
+
+                Context.SelectedServer = new ServerInformation()
+                {
+                    Address = hostEntry.HostName,
+                    EnvironmentId = discoveryResult[0].EnvironmentId
+                };
+            }
+            catch (Exception)
+            {
+                AutomaticInstallationNotPossible = true;
+                return;
+            }
 
             // Skips the manual pages and goes straight to page 6, the progress page.
             NavigateToIndex(6);
