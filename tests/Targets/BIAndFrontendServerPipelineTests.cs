@@ -79,6 +79,7 @@ public class BIAndFrontendServerPipelineTests
         Assert.Equal("https://:::9443", (string)feSettings["Kestrel"]["Endpoints"]["HttpsInlineCertStore"]["Url"]);
         Assert.Equal("https://localhost:8001", (string)feSettings["AppSettings"]["MonitorServerUrl"]);
         Assert.Equal("https://localhost:8001/", (string)feSettings["ReverseProxy"]["Clusters"]["ms"]["Destinations"]["ms1"]["Address"]);
+        Assert.All(((JObject)feSettings["ReverseProxy"]["Routes"]).Properties(), route => Assert.NotNull(feSettings["ReverseProxy"]["Clusters"][(string)route.Value["ClusterId"]]));
 
         Directory.Delete(bi.InstallationFolder, true);
         Directory.Delete(fe.InstallationFolder, true);

@@ -132,7 +132,7 @@ public class ApplyAppsettingsStep : PipelineStepBase
             },
             ["status"] = new JObject
             {
-                ["ClusterId"] = "status",
+                ["ClusterId"] = "ms",
                 ["Match"] = new JObject
                 {
                     ["Path"] = "/status/{**any}"
