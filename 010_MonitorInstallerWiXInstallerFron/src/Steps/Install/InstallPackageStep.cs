@@ -59,7 +59,5 @@ public class InstallPackageStep(IFileSystemAdapter fileSystemAdapter, IFrontendS
 
             packageManager.MarkAsDeleted(oldPackage);
         }
-
-        packageManager.MarkAsDeleted(oldPackage);
     }
 }
