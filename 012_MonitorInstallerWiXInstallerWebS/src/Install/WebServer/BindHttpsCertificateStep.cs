@@ -39,9 +39,11 @@ public class BindHttpsCertificateStep : PipelineStepBase
     {
         var thumbprint = Context.Certificate.Thumbprint;
         // The triple braces produce a literal {guid} around the app id, the form netsh expects.
-        // The exit code is never checked.
+        // A nonzero exit code means the binding was not created.
         using var process = processAdapterFactory.CreateAndStart("netsh", $"http add sslcert ipport=0.0.0.0:{Context.WebServerPort} certhash={thumbprint} appid={{{InstallationConstants.WebServerAppId}}}", true);
         process.WaitForExit(-1);
+        if (process.ExitCode != 0)
+            throw new InvalidOperationException($"netsh failed to bind the HTTPS certificate to port {Context.WebServerPort} (exit code {process.ExitCode}).");
     }
 
     private void Unregister()
