@@ -62,17 +62,29 @@ internal static class IlGenReaderMethodGenerator
         // populated instance.
         if (typeof(IDeserializationCallback).IsAssignableFrom(contract.FormalType))
         {
-            generator.Emit(OpCodes.Ldloc, localVar_InstanceHolder);
-            generator.CastOrUnbox(typeof(IDeserializationCallback));
-            generator.Emit(OpCodes.Ldnull);
+            if (contract.FormalType.IsValueType)
+            {
+                // A struct is called through the local's address, so the callback's changes stay
+                // in the copy that is written back to the holder below.
+                generator.Emit(OpCodes.Ldloca, localVar_InstanceHolder);
+                generator.Emit(OpCodes.Ldnull);
+                generator.Emit(OpCodes.Constrained, contract.FormalType);
+                generator.Emit(OpCodes.Callvirt, typeof(IDeserializationCallback).GetMethod("OnDeserialization", [typeof(object)])!);
+            }
+            else
+            {
+                generator.Emit(OpCodes.Ldloc, localVar_InstanceHolder);
+                generator.CastOrUnbox(typeof(IDeserializationCallback));
+                generator.Emit(OpCodes.Ldnull);
 
-            var callback = Expression.Parameter(typeof(IDeserializationCallback), "x");
+                var callback = Expression.Parameter(typeof(IDeserializationCallback), "x");
 
-            IlEmitHelper.CallMethod(
-                ReflectionHelper.Method<IDeserializationCallback>(Expression.Lambda<Action<IDeserializationCallback>>(
-                    Expression.Call(callback,
-                        typeof(IDeserializationCallback).GetMethod("OnDeserialization", [typeof(object)])!,
-                        Expression.Constant(null, typeof(object))), callback)), generator);
+                IlEmitHelper.CallMethod(
+                    ReflectionHelper.Method<IDeserializationCallback>(Expression.Lambda<Action<IDeserializationCallback>>(
+                        Expression.Call(callback,
+                            typeof(IDeserializationCallback).GetMethod("OnDeserialization", [typeof(object)])!,
+                            Expression.Constant(null, typeof(object))), callback)), generator);
+            }
         }
 
         // This write-back must come after every member and the callback; without it, a struct's
