@@ -70,7 +70,7 @@ namespace Monitor.Serialization.Tolerant
                 h3 = s_pearsonTable[h3 ^ b1];
             }
 
-            return ((uint)h0) << 24 | ((uint)h1)<< 16 | ((uint)h2) << 24 | h3;
+            return ((uint)h0) << 24 | ((uint)h1)<< 16 | ((uint)h2) << 8 | h3;
         }
 
         public static uint TypeHash(V2.MemberDescriptorV2[] properties)
