@@ -51,7 +51,5 @@ public class InstallPackageStep(IFileSystemAdapter fileSystemAdapter, IBIServerP
             packageManager.Uninstall(installBaton);
             packageManager.MarkAsDeleted(latestCompatiblePackage);
         }
-        
-        packageManager.MarkAsDeleted(latestCompatiblePackage);
     }
 }
