@@ -1,6 +1,6 @@
 // Example host: does the WiX Burn engine's part with the engine stand-in. Like Burn, it creates the engine and the
 // command (a silent install; the arguments are the command line), has the bundle's factory create the bootstrapper
-// application from 005 and starts it; BootstrapperApplicationData.xml lies next to the binaries.
+// application from Monitor and starts it; BootstrapperApplicationData.xml lies next to the binaries.
 using WixToolset.Dnc.Host;
 using WixToolset.Mba.Core;
 

@@ -1,4 +1,4 @@
-// Stand-in for the vendor's installer server (the TCP server that 003's NetworkClient talks to). The real server checks
+// Stand-in for the vendor's installer server (the TCP server that Monitor.Installer.Framework's NetworkClient talks to). The real server checks
 // the licence on every request; this one reads each request with the project's InstallerSerializer and always answers
 // that the licence is refused. Nothing lets a request through.
 using System;

@@ -1,4 +1,4 @@
-// Stand-in for the vendor's v2 installer server (the HTTPS server that 004's client talks to). The real server checks
+// Stand-in for the vendor's v2 installer server (the HTTPS server that Monitor.Installer.Server.v2.Client talks to). The real server checks
 // the licence on every request; this one listens over plain HTTP on 127.0.0.1, reads each request (route, headers,
 // JSON body), keeps it in Requests and always refuses: 401 to a request without the licence signature, 403 to a
 // signed one. Nothing makes a key or lets a request through.

@@ -1,4 +1,4 @@
-// Stand-in for the WiX Burn engine's managed API (WixToolset.Mba.Core), written from its callers in 005.
+// Stand-in for the WiX Burn engine's managed API (WixToolset.Mba.Core), written from its callers in Monitor.
 // The engine hands these to IBootstrapperApplicationFactory.Create as GCHandle pointers.
 namespace WixToolset.Mba.Core;
 

@@ -1,4 +1,4 @@
-// Stand-in for the WiX Burn engine's managed API (WixToolset.Mba.Core), written from its callers in 005.
+// Stand-in for the WiX Burn engine's managed API (WixToolset.Mba.Core), written from its callers in Monitor.
 namespace WixToolset.Mba.Core;
 
 /// <summary>

@@ -1,4 +1,4 @@
-// Stand-in for the WiX Burn engine's side of its managed API (WixToolset.Mba.Core), written from its callers in 005:
+// Stand-in for the WiX Burn engine's side of its managed API (WixToolset.Mba.Core), written from its callers in Monitor:
 // the command the engine was started with. It installs nothing.
 namespace WixToolset.Mba.Core;
 

@@ -1,4 +1,4 @@
-// Stand-in for the WiX Burn engine's side of its managed API (WixToolset.Mba.Core), written from its callers in 005:
+// Stand-in for the WiX Burn engine's side of its managed API (WixToolset.Mba.Core), written from its callers in Monitor:
 // it hosts the bootstrapper application as the engine does, keeps its variables and logs to the console. It installs
 // nothing: detect finds nothing, apply only reports the bundle's packages in the engine's order.
 using System.Runtime.InteropServices;

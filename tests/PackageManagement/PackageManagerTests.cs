@@ -128,7 +128,7 @@ public class PackageManagerTests : IDisposable
         using (var pm = Open())
             Repair(pm);
 
-        // The calls of 006 UnInstaller.RunUnInstall.
+        // The calls of Monitor.Installer.WiX.Common's UnInstaller.RunUnInstall.
         using (var pm = Open())
         {
             var baton = new InstallBaton(pm.Database);

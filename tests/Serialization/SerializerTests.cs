@@ -69,7 +69,7 @@ public class SerializerTests
             typeName.TypeName == typeof(PersonV1).FullName ? typeof(PersonV2) : new DefaultTypeResolver().FindType(typeName);
     }
 
-    // As 003's InstallerSerializer sets the serializer up.
+    // As Monitor.Installer.Framework's InstallerSerializer sets the serializer up.
     private static TypeContractResolver Resolver(ITypeResolver typeResolver = null) =>
         new(new SerializationOptions(MemberSerializationType.Properties, typeof(IgnoreDataMemberAttribute)), typeResolver);
 

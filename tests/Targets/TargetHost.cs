@@ -15,7 +15,7 @@ using Monitor.Installer.WiX.Installer;
 namespace Monitor.Tests.Targets;
 
 /// <summary>
-/// Runs a target's installer the way 007 Program does (Bootstrap, Initialize, Register) with the
+/// Runs a target's installer the way the installer program's Program does (Bootstrap, Initialize, Register) with the
 /// Windows facilities and the installer server faked. The scanner stand-in lists the target's steps
 /// from the types that load here (the page types need the desktop framework).
 /// </summary>

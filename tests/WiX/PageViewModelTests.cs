@@ -8,7 +8,7 @@ using Monitor.Installer.WiX.Installer.Client;
 namespace Monitor.Tests.WiX;
 
 /// <summary>
-/// The view-model bases of 006 through the client target's page view models, as the installer
+/// The view-model bases of Monitor.Installer.WiX.Common through the client target's page view models, as the installer
 /// window drives them through IInstallationPageNavigation.
 /// </summary>
 [Collection(nameof(NavigationHub))]

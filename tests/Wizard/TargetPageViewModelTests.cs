@@ -7,8 +7,8 @@ using WebServer = Monitor.Installer.WiX.Installer.WebServer;
 namespace Monitor.Tests.Wizard;
 
 /// <summary>
-/// The settings, certificate, folder and confirmation pages of 010 and 012 (validity and the page
-/// positions they navigate to), and 011's database logins page.
+/// The settings, certificate, folder and confirmation pages of the FrontendServer and WebServer targets (validity and the page
+/// positions they navigate to), and the Server target's database logins page.
 /// </summary>
 public class TargetPageViewModelTests
 {
