@@ -13,8 +13,8 @@ namespace Monitor.Serialization.Tolerant
             if (typeName.AssemblyName == "mscorlib")
             { typeName = new QualifiedTypeName { TypeName = typeName.TypeName, AssemblyName = "System.Private.CoreLib" }; }
 
-            var fullName = Type.GetType(typeName.QualifiedName) ?? Type.GetType(typeName.TypeName);
-            if (fullName != null) { return fullName; }
+            var type = Type.GetType(typeName.QualifiedName) ?? Type.GetType(typeName.TypeName);
+            if (type != null) { return type; }
 
             var assembly =
                 AppDomain.CurrentDomain.GetAssemblies().FirstOrDefault(x => x.GetName().Name == typeName.AssemblyName);

@@ -24,7 +24,7 @@ namespace Monitor.Serialization.Tolerant
         public object ReadObject()
         {
             var typeCode = (TypeCode)primitiveReader.ReadUInt8();
-            if ((byte)typeCode == 0) { return null; }
+            if (typeCode == TypeCode.None) { return null; }
 
             if (TypeCodeHelper.IsPrimitive(typeCode))
             {
@@ -98,8 +98,8 @@ namespace Monitor.Serialization.Tolerant
             var reader = TypeCodeHelper.GetPrimitiveReader(typeCode);
             if (TypeCodeHelper.IsNullable(typeCode))
             {
-                var isNull = primitiveReader.ReadBool();
-                if (!isNull) { return null; }
+                var hasValue = primitiveReader.ReadBool();
+                if (!hasValue) { return null; }
                 return reader(primitiveReader);
             }
             return reader(primitiveReader);

@@ -28,7 +28,7 @@ namespace Monitor.Serialization.Tolerant
         {
             if (value == null)
             {
-                primitiveWriter.Write((byte)0);
+                primitiveWriter.Write((byte)TypeCode.None);
                 return;
             }
 
@@ -101,12 +101,12 @@ namespace Monitor.Serialization.Tolerant
 
         private void WriteObjectHeader(TypeDescriptorHolder descriptorHolder)
         {
-            var de = descriptorHolder.MatchVersion(descriptorVersion);
-            var refInfo = GetReferenceInfo(de);
+            var descriptor = descriptorHolder.MatchVersion(descriptorVersion);
+            var refInfo = GetReferenceInfo(descriptor);
             primitiveWriter.Write(refInfo.ReferenceId);
             if (refInfo.FirstReference)
             {
-                de.Serialize(primitiveWriter);
+                descriptor.Serialize(primitiveWriter);
             }
         }
         

@@ -79,9 +79,8 @@ namespace Monitor.Serialization.Tolerant.Generarator
                 case TypeCode.Object:
                     // Objects and non-primitive value types are boxed and handed to the object
                     // writer, which deals with references and nested contracts.
-                    var objMethod = Call(objectWriter, "WriteObject", null,
-                        Convert(memberAccessor, typeof(object)));
-                    block.Add(objMethod);
+                    block.Add(Call(objectWriter, "WriteObject", null,
+                        Convert(memberAccessor, typeof(object))));
                     break;
 
                 case TypeCode.Array:
@@ -129,8 +128,7 @@ namespace Monitor.Serialization.Tolerant.Generarator
                         block.Add(IfThen(hasValueAccess, Call(primitiveWriter, "Write", null, innerValueAccess)));
                         break;
                     }
-                    var statement = Call(primitiveWriter, "Write", null, memberAccessor);
-                    block.Add(statement);
+                    block.Add(Call(primitiveWriter, "Write", null, memberAccessor));
                     break;
 
                 case TypeCode.Enum:
@@ -144,8 +142,7 @@ namespace Monitor.Serialization.Tolerant.Generarator
                             Call(primitiveWriter, "Write", null, Convert(innerValueAccess, typeof(long)))));
                         break;
                     }
-                    var enumMethod = Call(primitiveWriter, "Write", null, Convert(memberAccessor, typeof(long)));
-                    block.Add(enumMethod);
+                    block.Add(Call(primitiveWriter, "Write", null, Convert(memberAccessor, typeof(long))));
                     break;
 
                 case TypeCode.Type:
@@ -153,15 +150,14 @@ namespace Monitor.Serialization.Tolerant.Generarator
                     // the name is checked when the code compiles.
                     Expression<Action> method = () =>
                         SerializationHelpMethods.TypeWriter(null, null);
-                    var typeMethod = Call(method.Method(), primitiveWriter, memberAccessor);
-                    block.Add(typeMethod);
+                    block.Add(Call(method.Method(), primitiveWriter, memberAccessor));
                     break;
 
                 case TypeCode.HashSet:
                 case TypeCode.List:
                 case TypeCode.Queue:
                 case TypeCode.Stack:
-                    WriteHashSetAsArray(fieldOrPropertyType, memberAccessor, objectWriter, primitiveWriter, block);
+                    WriteCollectionAsArray(fieldOrPropertyType, memberAccessor, objectWriter, primitiveWriter, block);
                     break;
 
                 case TypeCode.Dictionary:
@@ -173,7 +169,7 @@ namespace Monitor.Serialization.Tolerant.Generarator
             }
         }
 
-        private static void WriteHashSetAsArray(Type fieldOrPropertyType, Expression memberAccessor,
+        private static void WriteCollectionAsArray(Type fieldOrPropertyType, Expression memberAccessor,
             ParameterExpression objectWriter, ParameterExpression primitiveWriter, BlockBuilder block)
         {
             // These collections are copied into an array of their single generic argument and then

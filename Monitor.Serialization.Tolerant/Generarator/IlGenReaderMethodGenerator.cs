@@ -28,15 +28,15 @@ internal static class IlGenReaderMethodGenerator
         var members = ReaderGeneratorHelper.GetMemberSerializationInfos(contract, storedDescriptor);
         // Skipping visibility checks lets the emitted code write private fields and call
         // non-public setters of the target type.
-        var dyamicMethod = new DynamicMethod(
+        var dynamicMethod = new DynamicMethod(
             "Read" + contract.FormalType.Name,
             /*return*/    typeof(void),
             /*parameters*/ [typeof(ObjectReader), typeof(PrimitiveReader), typeof(DeserializedHolder)],
             /*owner type*/ typeof(ObjectReader),
             /*okToSkip*/   true);
-        var generator = dyamicMethod.GetILGenerator();
+        var generator = dynamicMethod.GetILGenerator();
         EmitMethod(contract, generator, members);
-        return (ReaderMethod)dyamicMethod.CreateDelegate(typeof(ReaderMethod));
+        return (ReaderMethod)dynamicMethod.CreateDelegate(typeof(ReaderMethod));
     }
 
     private static void EmitMethod(ObjectContract contract, ILGenerator generator, MemberSerializationInfo[] serializableMembers)
@@ -132,8 +132,8 @@ internal static class IlGenReaderMethodGenerator
         {
             // A null member type marks the context as no-assign, so collections and arrays are
             // consumed by the skip paths instead of being built.
-            IlGeneratorContext elementValueCtx1 = new(ilGenerator, null, collectionElementTypeCodes);
-            CreateFieldReaderFromTypeCode(typeCode, elementValueCtx1, null);
+            IlGeneratorContext skipCtx = new(ilGenerator, null, collectionElementTypeCodes);
+            CreateFieldReaderFromTypeCode(typeCode, skipCtx, null);
             ilGenerator.Emit(OpCodes.Pop);
             return;
         }
@@ -143,20 +143,20 @@ internal static class IlGenReaderMethodGenerator
         {
 
                         var fieldInfo = (FieldInfo)member;
-                        IlGeneratorContext elementValueCtx2 = new(ilGenerator, fieldInfo.FieldType, collectionElementTypeCodes);
+                        IlGeneratorContext fieldCtx = new(ilGenerator, fieldInfo.FieldType, collectionElementTypeCodes);
                         if (isValueType)
                         {
                             // The local's address is loaded so that stfld writes into the local
                             // struct itself rather than into a temporary copy that would be
                             // discarded.
-                            elementValueCtx2.IlGen.Emit(OpCodes.Ldloca, local);
+                            fieldCtx.IlGen.Emit(OpCodes.Ldloca, local);
                         }
                         else
                         {
-                            elementValueCtx2.IlGen.Emit(OpCodes.Ldloc, local);
+                            fieldCtx.IlGen.Emit(OpCodes.Ldloc, local);
                         }
-                        CreateFieldReaderFromTypeCode(typeCode, elementValueCtx2, customConverter?.AlternativeReader);
-                        elementValueCtx2.IlGen.Emit(OpCodes.Stfld, fieldInfo);
+                        CreateFieldReaderFromTypeCode(typeCode, fieldCtx, customConverter?.AlternativeReader);
+                        fieldCtx.IlGen.Emit(OpCodes.Stfld, fieldInfo);
                     }
         else
         {
@@ -164,19 +164,19 @@ internal static class IlGenReaderMethodGenerator
             // Non-public setters are included, so properties with a private set are still
             // restored; the dynamic method skips visibility checks to allow the call.
             var setMethod = propertyInfo.GetSetMethod(nonPublic: true);
-            IlGeneratorContext elementValueCtx3 = new(ilGenerator, propertyInfo.PropertyType, collectionElementTypeCodes);
+            IlGeneratorContext propertyCtx = new(ilGenerator, propertyInfo.PropertyType, collectionElementTypeCodes);
             if (isValueType)
             {
                 // As with fields, the setter of a struct needs the local's address; loading the
                 // value would invoke it on a throwaway copy.
-                elementValueCtx3.IlGen.Emit(OpCodes.Ldloca, local);
+                propertyCtx.IlGen.Emit(OpCodes.Ldloca, local);
             }
             else
             {
-                elementValueCtx3.IlGen.Emit(OpCodes.Ldloc, local);
+                propertyCtx.IlGen.Emit(OpCodes.Ldloc, local);
             }
-            CreateFieldReaderFromTypeCode(typeCode, elementValueCtx3, customConverter?.AlternativeReader);
-            IlEmitHelper.CallMethod(setMethod!, elementValueCtx3.IlGen);
+            CreateFieldReaderFromTypeCode(typeCode, propertyCtx, customConverter?.AlternativeReader);
+            IlEmitHelper.CallMethod(setMethod!, propertyCtx.IlGen);
         }
     }
     private static void AssignValueTypeLocalToHolderInstance(ILGenerator ilGenerator, LocalBuilder local,
@@ -414,7 +414,7 @@ internal static class IlGenReaderMethodGenerator
         ctx.IlGen.MarkLabel(executionBlock);
 
         // Add the result to the collected elements.
-        var by = ctx.IlGen.ILOffset;
+        var loopBodyStart = ctx.IlGen.ILOffset;
         ctx.IlGen.Emit(OpCodes.Ldloc, list);
         CreateFieldReaderFromTypeCode(elementTypeCode, ctx.CreateChild(elementType), null);
         ctx.IlGen.Emit(OpCodes.Callvirt, listAdd);
@@ -431,7 +431,7 @@ internal static class IlGenReaderMethodGenerator
         ctx.IlGen.Emit(OpCodes.Ldloc, length);
         // The short branch form takes only a signed one-byte offset, so it is used only when the
         // loop body is under 127 bytes; larger bodies need the long form.
-        ctx.IlGen.Emit(ctx.IlGen.ILOffset - by < 127 ? OpCodes.Blt_S : OpCodes.Blt, executionBlock);
+        ctx.IlGen.Emit(ctx.IlGen.ILOffset - loopBodyStart < 127 ? OpCodes.Blt_S : OpCodes.Blt, executionBlock);
 
         ctx.IlGen.Emit(OpCodes.Ldloc, list);
         ctx.IlGen.Emit(OpCodes.Callvirt, listToArray);
@@ -488,10 +488,10 @@ internal static class IlGenReaderMethodGenerator
         }
 
         var genericType = ctx.MemberType!.GetGenericArguments()[0];
-        var listType = typeof(IEnumerable<>).MakeGenericType(genericType);
+        var enumerableType = typeof(IEnumerable<>).MakeGenericType(genericType);
 
 
-        var ctor = SerializationHelpMethods.GetCollectionConstructor(ctx.MemberType!, listType, genericType);
+        var ctor = SerializationHelpMethods.GetCollectionConstructor(ctx.MemberType!, enumerableType, genericType);
 
         var labelFalse = ctx.IlGen.DefineLabel();
         var labelEnd = ctx.IlGen.DefineLabel();
@@ -505,7 +505,7 @@ internal static class IlGenReaderMethodGenerator
 
         // The collection is built through its constructor that takes an IEnumerable of the element
         // type, which covers Stack, Queue, List and HashSet alike.
-        ctx.IlGen.Emit(OpCodes.Castclass, listType);
+        ctx.IlGen.Emit(OpCodes.Castclass, enumerableType);
         ctx.IlGen.Emit(OpCodes.Newobj, ctor);
         ctx.IlGen.Emit(OpCodes.Castclass, ctx.MemberType!);
 
@@ -707,9 +707,9 @@ internal static class IlGenReaderMethodGenerator
         /// <summary>
         /// When the holder's instance is null, the conditional call makes this a no-op.
         /// </summary>
-        private static void SelfSerialize(ObjectReader objectreader, PrimitiveReader primitiveReader, DeserializedHolder instance)
+        private static void SelfSerialize(ObjectReader objectReader, PrimitiveReader primitiveReader, DeserializedHolder instance)
         {
-            ((ISelfSerializable?)instance.Instance)?.Read(primitiveReader, objectreader);
+            ((ISelfSerializable?)instance.Instance)?.Read(primitiveReader, objectReader);
         }
     #endregion
 }

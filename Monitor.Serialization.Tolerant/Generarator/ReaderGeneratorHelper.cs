@@ -15,12 +15,12 @@ namespace Monitor.Serialization.Tolerant.Generarator;
 
             // Fast path only when hash and member count both match, because pairing there is
             // purely by position.
-            var actualRemote = contract.Descriptor.MatchVersion(storedDescriptor);
+            var contractDescriptor = contract.Descriptor.MatchVersion(storedDescriptor);
             // A differing hash or count means positions may have shifted, so members are matched
             // by descriptor instead.
-            if (actualRemote!.TypeHash != storedDescriptor!.TypeHash || actualRemote!.Members.Count != storedDescriptor!.Members.Count) {
+            if (contractDescriptor!.TypeHash != storedDescriptor!.TypeHash || contractDescriptor!.Members.Count != storedDescriptor!.Members.Count) {
                 //Descriptors have changed need to invert serialization and use alt strategy
-                return FindSerializableMembers(contract, actualRemote, storedDescriptor);
+                return FindSerializableMembers(contract, contractDescriptor, storedDescriptor);
             }
 
             // typical case everything lines up

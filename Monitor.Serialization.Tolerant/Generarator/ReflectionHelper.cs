@@ -49,11 +49,11 @@ namespace Monitor.Serialization.Tolerant.Generarator;
         /// plain member access.
         /// </summary>
         private static MemberInfo GetAnyFieldOrProperty(LambdaExpression prop) {
-            var unaryExpression = GetBody(prop);
-            if (unaryExpression.NodeType != ExpressionType.MemberAccess) {
+            var body = GetBody(prop);
+            if (body.NodeType != ExpressionType.MemberAccess) {
                 throw new InvalidOperationException("Expression is not a property");
             }
-            return ((MemberExpression)unaryExpression).Member;
+            return ((MemberExpression)body).Member;
         }
 
         static MethodInfo GetAnyMethod(Expression expression) {

@@ -54,13 +54,13 @@ static class SerializationHelpMethods {
         /// Only to aid Codegen
         /// </summary>
         public static Type TypeReader(PrimitiveReader primitiveReader, ObjectReader objectReader) {
-            var type = new QualifiedTypeName();
-            type.Read(primitiveReader, null);
+            var typeName = new QualifiedTypeName();
+            typeName.Read(primitiveReader, null);
 
             // A null TypeName marks a stored null type and yields null without resolving.
-            return type.TypeName == null
+            return typeName.TypeName == null
                 ? null!
-                : objectReader.GetType(type);
+                : objectReader.GetType(typeName);
         }
         /// <summary>
         /// Only to aid Codegen
@@ -87,7 +87,6 @@ static class SerializationHelpMethods {
 
             // Needs a constructor taking the enumerable type; the null-forgiving operator hides a
             // missing one.
-            var constructor = memberType.GetConstructor(new[] { enumerableType })!;
-            return constructor;
+            return memberType.GetConstructor(new[] { enumerableType })!;
         }
     }
