@@ -57,7 +57,7 @@ public class Bootstrapper : BootstrapperApplication
 
 			Log(e.ToString());
 			// Any failure ends the bundle with 1603, the MSI generic install failure code.
-			engine.Quit(1603);
+			engine.Quit((int) ExitCodes.InstallFailure);
 		}
 	}
 
@@ -77,7 +77,7 @@ public class Bootstrapper : BootstrapperApplication
 		{
 			if (!this.ConfirmUninstall(bundleInfo.DisplayName ?? "MONITOR"))
 			{
-				engine.Quit(0);
+				engine.Quit((int) ExitCodes.Success);
 				return;
 			}
 		}
@@ -125,8 +125,8 @@ public class Bootstrapper : BootstrapperApplication
 			{
 				// MonRegion must hold an integer when present; a non-numeric value throws and ends
 				// the run with 1603.
-				var selectedTabIndex = e.ContainsVariable("MonRegion") ? int.Parse(e.GetVariableString("MonRegion")) : 0;
-				navigationHub.InstallationContextHolder.CurrentContext.Region = selectedTabIndex;
+				var region = e.ContainsVariable("MonRegion") ? int.Parse(e.GetVariableString("MonRegion")) : 0;
+				navigationHub.InstallationContextHolder.CurrentContext.Region = region;
 			}
 		});
 
@@ -171,7 +171,7 @@ public class Bootstrapper : BootstrapperApplication
 			}
 			
 			cancellationTokenSource.Cancel();
-			e.Quit(0);
+			e.Quit((int) ExitCodes.Success);
 		});
 	}
 
@@ -183,9 +183,7 @@ public class Bootstrapper : BootstrapperApplication
 			return null;
 		}
 
-		IInstallationContext installationContext = GetInstallationContext(bundleInfo.TargetType);
-		
-		return InstallationContextServer.Start(bundleInfo.TargetType, installationContext, cancellationToken);
+		return InstallationContextServer.Start(bundleInfo.TargetType, GetInstallationContext(bundleInfo.TargetType), cancellationToken);
 	}
 
 	private IInstallationContext? GetInstallationContext(InstallationTargetType installationTargetType)
@@ -227,15 +225,13 @@ public class Bootstrapper : BootstrapperApplication
 			throw new ArgumentException("Make sure to provide the INSTALLATION_FOLDER, LICENSE_PATH and SERVER_ADDRESS arguments.");
 		}
 
-		var installationContext = new Installer.Client.ClientInstallationContext
+		return new Installer.Client.ClientInstallationContext
 		{
 			InstallationFolder = installationFolder,
 			LicensePath = licensePath,
 			SelectedServer = new ServerInformation {Address = serverAddress},
 			ServerAddress = serverAddress
 		};
-		
-		return installationContext;
 	}
 
 	private bool ConfirmUninstall(string productName)

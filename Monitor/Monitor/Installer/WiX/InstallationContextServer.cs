@@ -23,14 +23,14 @@ namespace Monitor.Installer.WiX;
 /// </summary>
 public class InstallationContextServer
 {
-	private static InstallationTargetType s_bundleInfo;
+	private static InstallationTargetType s_targetType;
 	private static IInstallationContext? s_installationContext;
 
 	public static Logger Logger = new Logger(new SimpleFileLogger(Path.GetTempPath(), "InstallationContextLog"), LogLevel.Info);
 
 	public static Task[] Start(InstallationTargetType bundleInfoTargetType, IInstallationContext? installationContext, CancellationToken cancellationToken)
 	{
-		s_bundleInfo = bundleInfoTargetType;
+		s_targetType = bundleInfoTargetType;
 		s_installationContext = installationContext;
 		
 		Logger.Info("Starting installation context servers");
@@ -120,7 +120,7 @@ public class InstallationContextServer
 	/// </summary>
 	private static IInstallationContextServerHandler CreateHandler(IInstallationContext installationContext)
 	{
-		switch (s_bundleInfo)
+		switch (s_targetType)
 		{
 			case InstallationTargetType.Server:
 				return new InstallationContextServerHandler<ServerInstallationContext>((ServerInstallationContext)installationContext);

@@ -50,8 +50,8 @@ public class InstallationContextServerHandler<TValue> : IInstallationContextServ
 				}
 				case InstallationContextMessageRoute.WriteLog:
 				{
-					var exception = PayloadSerializer.Deserialize<string>(serverStream);
-					InstallationContextServer.Logger.Info(exception);
+					var message = PayloadSerializer.Deserialize<string>(serverStream);
+					InstallationContextServer.Logger.Info(message);
 					break;
 				}
 				default:
