@@ -8,7 +8,7 @@ using System.Security.Cryptography;
 
 public static class InstallResumeEncoder
 {
-    private static readonly byte[] s_entrophy =
+    private static readonly byte[] s_entropy =
         [0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00];
 
     /// <summary>
@@ -25,7 +25,7 @@ public static class InstallResumeEncoder
         var serializer = new DataContractJsonSerializer(typeof(T));
         using var ms = new MemoryStream();
         serializer.WriteObject(ms, settings);
-        return Convert.ToBase64String(ProtectedData.Protect(ms.ToArray(), s_entrophy, DataProtectionScope.CurrentUser));
+        return Convert.ToBase64String(ProtectedData.Protect(ms.ToArray(), s_entropy, DataProtectionScope.CurrentUser));
     }
 
     private static T Decode<T>(string base64Code) where T : class
@@ -36,11 +36,10 @@ public static class InstallResumeEncoder
         }
 
         // Throws on input that isn't Base64 or was protected under another user or entropy.
-        var bytes = ProtectedData.Unprotect(Convert.FromBase64String(base64Code), s_entrophy, DataProtectionScope.CurrentUser);
+        var bytes = ProtectedData.Unprotect(Convert.FromBase64String(base64Code), s_entropy, DataProtectionScope.CurrentUser);
         var serializer = new DataContractJsonSerializer(typeof(T));
         using var ms = new MemoryStream(bytes);
-        var installationDetails = (T)serializer.ReadObject(ms);
-        return installationDetails;
+        return (T)serializer.ReadObject(ms);
     }
 
     /// <summary>

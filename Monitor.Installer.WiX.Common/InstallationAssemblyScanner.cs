@@ -41,8 +41,7 @@ public class InstallationAssemblyScanner : IInstallationAssemblyScanner
 
         // Order follows the assembly's type definitions; an empty array means the target has no
         // steps.
-        var types = ScanForImplementors(targetType, typeof(IPipelineStep));
-        return types;
+        return ScanForImplementors(targetType, typeof(IPipelineStep));
     }
 
     /// <summary>
@@ -56,8 +55,8 @@ public class InstallationAssemblyScanner : IInstallationAssemblyScanner
         }
 
         // Same exactly-one rule as the installer lookup.
-        var installerType = ScanForImplementors(targetType, typeof(IInstallationContextHolder)).Single();
-        return Activator.CreateInstance(installerType) as IInstallationContextHolder;
+        var holderType = ScanForImplementors(targetType, typeof(IInstallationContextHolder)).Single();
+        return Activator.CreateInstance(holderType) as IInstallationContextHolder;
     }
 
     /// <summary>
@@ -70,12 +69,10 @@ public class InstallationAssemblyScanner : IInstallationAssemblyScanner
         var assemblyName = $"Monitor.Installer.WiX.Installer.{targetType}";
         // Only directly implemented interfaces count, as reported by ImplementedInterfaces;
         // abstract types that qualify are returned as well.
-        var impls = TryLoadAssembly(assemblyName)
+        return TryLoadAssembly(assemblyName)
             .DefinedTypes
             .Where(t => t.ImplementedInterfaces.Contains(@interface))
             .ToArray();
-
-        return impls;
     }
 
     private Assembly TryLoadAssembly(string assemblyName)

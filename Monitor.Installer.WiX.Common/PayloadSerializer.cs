@@ -14,8 +14,7 @@ public class PayloadSerializer
     public static void Serialize<TValue>(Stream stream, TValue value)
     {
         var bytes = JsonSerializer.SerializeToUtf8Bytes(value);
-        var count = bytes.Length;
-        stream.Write(BitConverter.GetBytes(count));
+        stream.Write(BitConverter.GetBytes(bytes.Length));
         stream.Write(bytes);
     }
 

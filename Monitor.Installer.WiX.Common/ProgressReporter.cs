@@ -23,9 +23,9 @@ public class ProgressReporter
         this.productNameLookup = new Dictionary<long, string>();
         foreach (var dependency in baton.Dependencies)
         {
-            var brochure = manager.Database.GetProduct(dependency.ProductId);
+            var product = manager.Database.GetProduct(dependency.ProductId);
             // Catalog names win; unknown products fall back to a prefixed package name.
-            productNameLookup[dependency.ProductId] = brochure?.Name ?? "Monitor Package " + dependency.Name;
+            productNameLookup[dependency.ProductId] = product?.Name ?? "Monitor Package " + dependency.Name;
         }
 
         this.totalProgress = baton.AffectedFiles;
@@ -37,12 +37,12 @@ public class ProgressReporter
 
     private void OnPackageDownloading(PackageInformation package, long progress)
     {
-        if (!productNameLookup.TryGetValue(package.ProductId, out var displayName))
+        if (!productNameLookup.TryGetValue(package.ProductId, out var productName))
         {
-            displayName = package.Name;
+            productName = package.Name;
         }
         // Downloads report the current file percentage, not download progress.
-        SendProgress($"Downloading {displayName}");
+        SendProgress($"Downloading {productName}");
     }
 
     private void SendProgress(string message)
@@ -62,8 +62,8 @@ public class ProgressReporter
         SendProgress($"Installing {file.Filename}");
     }
 
-    public static void Initialize(Framework.PackageManagement.InstallBaton baton, Framework.PackageManagement.PackageManager manager, ICommunicationLink link, string displaName)
+    public static void Initialize(Framework.PackageManagement.InstallBaton baton, Framework.PackageManagement.PackageManager manager, ICommunicationLink link, string displayName)
     {
-        new ProgressReporter(baton, manager, link, displaName);
+        new ProgressReporter(baton, manager, link, displayName);
     }
 }

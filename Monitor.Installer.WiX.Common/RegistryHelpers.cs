@@ -122,12 +122,12 @@ public static class RegistryHelpers
     }
 
     /// <summary>
-    /// Returns the server address stored at client install, despite the local variable name.
+    /// Returns the server address stored at client install.
     /// </summary>
     public static string TryGetClientServerAdress()
     {
-        InstallRegistryKeys.TryReadFromMonitorKey(key => key.GetValue("ServerAddress")?.ToString(), out string installFolder);
-        return installFolder;
+        InstallRegistryKeys.TryReadFromMonitorKey(key => key.GetValue("ServerAddress")?.ToString(), out string serverAddress);
+        return serverAddress;
     }
 
     public static string TryGetBIServerInstallFolder()

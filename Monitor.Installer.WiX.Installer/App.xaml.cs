@@ -20,9 +20,9 @@ namespace Monitor.Installer.WiX.Installer
 			{
 				if (arguments.Args.Length > 0)
 				{
-					var mode = arguments.Args[0];
+					var targetName = arguments.Args[0];
 
-					var type = (InstallationTargetType)Enum.Parse(typeof(InstallationTargetType), mode);
+					var type = (InstallationTargetType)Enum.Parse(typeof(InstallationTargetType), targetName);
 
 					NavigationHub.InitNavigationHub(new InstallationAssemblyScanner().GetContextHolderForTarget(type));
 

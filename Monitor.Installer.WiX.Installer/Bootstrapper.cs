@@ -76,13 +76,13 @@ namespace Monitor.Installer.WiX.Installer
 			// dependencies must already be registered above this line.
 			var scanner = Container.Resolve<IInstallationAssemblyScanner>();
 
-			var spis = scanner.GetPipelineStepImplementors(targetType);
+			var stepTypes = scanner.GetPipelineStepImplementors(targetType);
 
 			// Each pipeline step type for this target is registered as a singleton, so one
 			// instance is shared for the whole run.
-			foreach (var spi in spis)
+			foreach (var stepType in stepTypes)
 			{
-				Container.Register(Component.For(spi)
+				Container.Register(Component.For(stepType)
 					.LifestyleSingleton()
 				);
 			}

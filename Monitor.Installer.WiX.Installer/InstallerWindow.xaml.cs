@@ -38,13 +38,13 @@ namespace Monitor.Installer.WiX.Installer
 			// The resource is copied into a MemoryStream, so the image does not depend on the
 			// resource stream, which is disposed here. The stream is rewound before it is returned,
 			// as BitmapImage reads it from its current position.
-			bi.StreamSource = GetheaderStream();
+			bi.StreamSource = GetHeaderStream();
 			bi.EndInit();
 
 			HeaderImage.Source = bi;
 		}
 
-		private Stream GetheaderStream()
+		private Stream GetHeaderStream()
 		{
 			const string ManifestName = "Monitor.Installer.WiX.Installer.Resources.install-header.png";
 			

@@ -104,20 +104,20 @@ namespace Monitor.Installer.WiX.Installer
 
 					// Runs each time the Frame reports new content. Handlers are added on every
 					// load, so a page that is shown again gets them added again.
-					var context = (value as Page)?.DataContext as IInstallationPageNavigation;
+					var pageNavigation = (value as Page)?.DataContext as IInstallationPageNavigation;
 
-					if (context != null)
+					if (pageNavigation != null)
 					{
-						context.RequestGoForward += () => CurrentIndex++;
-						context.RequestNavigationToIndex += index => CurrentIndex = index;
-						ShowFinishButtonIfAvailable = context.ShowFinishButtonIfAvailable;
-						DisplayingFinalPage = context.IsFinalPage;
+						pageNavigation.RequestGoForward += () => CurrentIndex++;
+						pageNavigation.RequestNavigationToIndex += index => CurrentIndex = index;
+						ShowFinishButtonIfAvailable = pageNavigation.ShowFinishButtonIfAvailable;
+						DisplayingFinalPage = pageNavigation.IsFinalPage;
 
 						// The page learns its own index before OnLoad, so it can compute
 						// PreviousIndex or NextIndex from it.
-						context.Index = this.CurrentIndex;
+						pageNavigation.Index = this.CurrentIndex;
 
-						context.OnLoad();
+						pageNavigation.OnLoad();
 					}
 
 

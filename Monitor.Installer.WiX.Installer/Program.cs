@@ -92,19 +92,19 @@ namespace Monitor.Installer.WiX.Installer
 				{
 					// The installer is looked up before Bootstrap, because it is needed to
 					// override registrations after the defaults are in place.
-					var iniInstaller = new InstallationAssemblyScanner().GetInstallerForTarget(options.TargetType) as InstallerBase;
+					var installer = new InstallationAssemblyScanner().GetInstallerForTarget(options.TargetType) as InstallerBase;
 
 					bootstrapper.Bootstrap(GetCommunicationLink(options), options.TargetType);
 
 					// Initialize must run after Bootstrap, since it receives the filled container;
 					// Register then replaces generic components with target-specific ones.
-					iniInstaller.Initialize(bootstrapper, options.InstallMode == InstallMode.UnInstall);
+					installer.Initialize(bootstrapper, options.InstallMode == InstallMode.UnInstall);
 
 					// overwrite generic implementations
-					iniInstaller.Register(bootstrapper);
+					installer.Register(bootstrapper);
 
 					// The pipeline's result becomes the process exit code.
-					return iniInstaller.Execute(bootstrapper);
+					return installer.Execute(bootstrapper);
 				}
 			}
 			else
