@@ -52,9 +52,7 @@ public class CustomFormReportMaintainerApiClient : ICustomFormReportMaintainerAp
         IHttpResponseMessage httpResponse = HttpClientOperator.Get($"formreport/{reportId}/{version}");
         httpResponse.EnsureSuccessStatusCode();
 
-        CustomFormReportResponse response = httpResponse.Deserialize<CustomFormReportResponse>();
-
-        return response;
+        return httpResponse.Deserialize<CustomFormReportResponse>();
     }
 
     /// <summary>
@@ -77,9 +75,7 @@ public class CustomFormReportMaintainerApiClient : ICustomFormReportMaintainerAp
         IHttpResponseMessage httpResponse = HttpClientOperator.Get("company");
         httpResponse.EnsureSuccessStatusCode();
 
-        CompanyListResponse response = httpResponse.Deserialize<CompanyListResponse>();
-
-        return response;
+        return httpResponse.Deserialize<CompanyListResponse>();
     }
 
     /// <summary>
@@ -100,9 +96,7 @@ public class CustomFormReportMaintainerApiClient : ICustomFormReportMaintainerAp
         IHttpResponseMessage httpResponse = HttpClientOperator.Get("formreport");
         httpResponse.EnsureSuccessStatusCode();
 
-        MaintainerCustomFormReportListResponse response = httpResponse.Deserialize<MaintainerCustomFormReportListResponse>();
-
-        return response;
+        return httpResponse.Deserialize<MaintainerCustomFormReportListResponse>();
     }
 
     public CustomFormReportSearchListEntryResponse GetSearchList()
@@ -110,9 +104,7 @@ public class CustomFormReportMaintainerApiClient : ICustomFormReportMaintainerAp
         IHttpResponseMessage httpResponse = HttpClientOperator.Get("formreport/searchlist");
         httpResponse.EnsureSuccessStatusCode();
 
-        var response = httpResponse.Deserialize<CustomFormReportSearchListEntryResponse>();
-
-        return response;
+        return httpResponse.Deserialize<CustomFormReportSearchListEntryResponse>();
     }
 
     /// <summary>
@@ -124,9 +116,7 @@ public class CustomFormReportMaintainerApiClient : ICustomFormReportMaintainerAp
         IHttpResponseMessage httpResponse = HttpClientOperator.Get("formreport/" + adaptationNumber);
         httpResponse.EnsureSuccessStatusCode();
 
-        MaintainerCustomFormReportListResponse response = httpResponse.Deserialize<MaintainerCustomFormReportListResponse>();
-
-        return response;
+        return httpResponse.Deserialize<MaintainerCustomFormReportListResponse>();
     }
 
     public void RetractDelivery(Guid reportId, Guid companyId)

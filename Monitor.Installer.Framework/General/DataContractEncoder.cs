@@ -12,7 +12,7 @@ namespace Monitor.Installer.Framework.General
     /// </summary>
     public static class DataContractEncoder
     {
-        private static readonly byte[] s_extraEntrophy = { 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00 };
+        private static readonly byte[] s_extraEntropy = { 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00, 0x00 };
 
         /// <summary>
         /// LocalMachine scope: any account on the same machine can decode the data, and no other
@@ -51,7 +51,7 @@ namespace Monitor.Installer.Framework.General
                 {
                     ser.WriteObject(compressedStream, value);
                 }
-                return ProtectedData.Protect(buffer.ToArray(), s_extraEntrophy, scope);
+                return ProtectedData.Protect(buffer.ToArray(), s_extraEntropy, scope);
             }
         }
 
@@ -80,7 +80,7 @@ namespace Monitor.Installer.Framework.General
                 return null;
             // Throws CryptographicException if the data came from another machine or user, or was
             // protected with another scope or entropy.
-            var serialized = ProtectedData.Unprotect(encodedBytes, s_extraEntrophy, scope);
+            var serialized = ProtectedData.Unprotect(encodedBytes, s_extraEntropy, scope);
             var ser = new DataContractJsonSerializer(typeof(T));
             using (var serializedStream = new MemoryStream(serialized))
             {

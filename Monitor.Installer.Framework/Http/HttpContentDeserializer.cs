@@ -21,8 +21,7 @@ namespace Monitor.Installer.Framework.Http
             {
                 Converters = new List<JsonConverter> { new VersionConverter() }
             };
-            T deserializedValue = JsonConvert.DeserializeObject<T>(deserialization.Result, settings);
-            return deserializedValue;
+            return JsonConvert.DeserializeObject<T>(deserialization.Result, settings);
         }
 
         /// <summary>

@@ -19,7 +19,7 @@ namespace Monitor.Installer.Framework.Network
     [Serializable]
     public class ServerInfo : IEquatable<ServerInfo>
     {
-        public ServerInfo(long systemId, long environmentId, IPAddress ipAddress, int port = 8001)
+        public ServerInfo(long systemId, long environmentId, IPAddress ipAddress, int port = v2.Infrastructure.MonitorServerAddressCreator.Port)
         {
             SystemId = systemId;
             EnvironmentId = environmentId;

@@ -37,7 +37,7 @@ namespace Monitor.Installer.Framework.Network
             var client = new UdpClient { EnableBroadcast = true };
             IAsyncResult receiveResult = null;
             var buffer = new byte[16];
-            var request = TimeSpan.FromSeconds(receiveTimeout / 1000d);
+            var receiveWait = TimeSpan.FromSeconds(receiveTimeout / 1000d);
 
             for (var i = 0; i < buffer.Length; i++)
                 buffer[i] = 255;
@@ -53,14 +53,14 @@ namespace Monitor.Installer.Framework.Network
                         client.BeginSend(buffer, buffer.Length, endpoint, EndSendCallback, client);
                         if (receiveResult == null)
                             receiveResult = client.BeginReceive(null, null);
-                        receiveResult.AsyncWaitHandle.WaitOne(request);
+                        receiveResult.AsyncWaitHandle.WaitOne(receiveWait);
                         if (receiveResult.IsCompleted)
                         {
-                            IPEndPoint e = null;
+                            IPEndPoint remoteEndPoint = null;
                             var completedResult = receiveResult;
                             receiveResult = null;
-                            var receiveBytes = client.EndReceive(completedResult, ref e);
-                            HandleReceivedPackage(receiveBytes, e);
+                            var receiveBytes = client.EndReceive(completedResult, ref remoteEndPoint);
+                            HandleReceivedPacket(receiveBytes, remoteEndPoint);
                         }
                     }
                     catch (Exception)
@@ -85,7 +85,7 @@ namespace Monitor.Installer.Framework.Network
             }
         }
 
-        private void HandleReceivedPackage(byte[] receivedData, IPEndPoint remoteEndoint)
+        private void HandleReceivedPacket(byte[] receivedData, IPEndPoint remoteEndPoint)
         {
             if (receivedData == null)
                 return;
@@ -96,7 +96,7 @@ namespace Monitor.Installer.Framework.Network
             var systemId = BitConverter.ToInt64(receivedData, 0);
             var environmentId = BitConverter.ToInt64(receivedData, sizeof(long));
 
-            var server = new ServerInfo(systemId, environmentId, remoteEndoint.Address);
+            var server = new ServerInfo(systemId, environmentId, remoteEndPoint.Address);
             OnServerFound(server);
         }
 
@@ -113,12 +113,10 @@ namespace Monitor.Installer.Framework.Network
 
         public IEnumerable<ServerInfo> GetAll()
         {
-            IEnumerable<ServerInfo> x;
             lock (sync)
             {
-                x = new List<ServerInfo>(foundServers);
+                return new List<ServerInfo>(foundServers);
             }
-            return x;
         }
 
         public void Rescan(bool clearExisting)

@@ -28,8 +28,7 @@ namespace Monitor.Installer.Framework.OpenPayments
         {
             var messageHandler = this.CreateMessageHandler(companyId);
             var signingHttpClient = this.signingHttpClientFactory.CreateClient(messageHandler, baseAddress);
-            var subject = new OpenPaymentsApiClient(this.deliverySystemApiHttpClientFactory.Create(signingHttpClient));
-            return subject;
+            return new OpenPaymentsApiClient(this.deliverySystemApiHttpClientFactory.Create(signingHttpClient));
         }
         private HttpMessageHandler CreateMessageHandler(Guid companyId)
         {

@@ -170,9 +170,7 @@ namespace Monitor.Installer.Framework.PackageManagement
                         package.Filesystem.RecursiveFileCount
                     };
 
-            var count = q.Sum(x => x.RecursiveFileCount);
-
-            baton.AffectedFiles = count;
+            baton.AffectedFiles = q.Sum(x => x.RecursiveFileCount);
         }
     }
 }

@@ -13,11 +13,11 @@ namespace Monitor.Installer.Framework.PackageManagement
         /// go on.
         /// </summary>
         public static void Logic(FileInfo assemblyFile, PackageManager manager, OperationType operationType, Monitor.Installer.Framework.PackageManagement.IInstallationTransactionContext installationTransactionContext, object dataContext,
-            Monitor.Installer.Framework.PackageManagement.PackageInformation package1, Monitor.Installer.Framework.PackageManagement.PackageInformation package2 = null)
+            Monitor.Installer.Framework.PackageManagement.PackageInformation package, Monitor.Installer.Framework.PackageManagement.PackageInformation newPackage = null)
         {
             try
             {
-                int exitCode = RunExecutableLogic(installationTransactionContext, assemblyFile, manager, operationType, dataContext, package1, package2);
+                int exitCode = RunExecutableLogic(installationTransactionContext, assemblyFile, manager, operationType, dataContext, package, newPackage);
                 if (exitCode != 0)
                 {
                     installationTransactionContext.Log("Installation logic in [{0}] return non-zero exit code {1}", assemblyFile.FullName, exitCode);
@@ -35,9 +35,9 @@ namespace Monitor.Installer.Framework.PackageManagement
 
         private static int RunExecutableLogic(IInstallationTransactionContext installationTransactionContext,
             FileInfo assemblyFile, PackageManager manager, OperationType operationType, object dataContext,
-            PackageManagement.PackageInformation package1, PackageManagement.PackageInformation package2)
+            PackageManagement.PackageInformation package, PackageManagement.PackageInformation newPackage)
 		{
-            var payload = LogicPayloadFactory.CreatePayload(operationType, manager, package1, package2, dataContext);
+            var payload = LogicPayloadFactory.CreatePayload(operationType, manager, package, newPackage, dataContext);
 
 			// The payload file gets a unique name next to the executable, whose path is passed as
 			// the only argument.

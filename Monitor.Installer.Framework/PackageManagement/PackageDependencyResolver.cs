@@ -42,11 +42,11 @@ namespace Monitor.Installer.Framework.PackageManagement
             {
                 // Product 25 is never checked as a dependent, so its requirements do not force
                 // extra packages.
-                foreach (PackageInformation dependencyHeader in packageProvider.InstalledPackages.Where(x => x.ProductId != requestedPackage.ProductId && x.ProductId != 25))
+                foreach (PackageInformation dependentPackage in packageProvider.InstalledPackages.Where(x => x.ProductId != requestedPackage.ProductId && x.ProductId != 25))
                 {
-                    if (dependencyHeader.Dependencies.Any(d => d.ProductId == requestedPackage.ProductId) == true)
+                    if (dependentPackage.Dependencies.Any(d => d.ProductId == requestedPackage.ProductId) == true)
                     {
-                        if (dependencyHeader.IsInstalled == false)
+                        if (dependentPackage.IsInstalled == false)
                         {
                             // An installed-list entry not marked installed cannot be upgraded
                             // alongside, so resolution stops.
@@ -55,11 +55,11 @@ namespace Monitor.Installer.Framework.PackageManagement
 
                         // A missing product counts as not mandatory because of the
                         // null-conditional comparison.
-                        bool depIsMandatory = packageProvider.GetProduct(dependencyHeader.ProductId)?.IsMandatory == true;
+                        bool depIsMandatory = packageProvider.GetProduct(dependentPackage.ProductId)?.IsMandatory == true;
                         if (depIsMandatory == false)
                         {
                             //  Client doesn't require the dependency if it doesn't strictly require the same version that is installed
-                            if (dependencyHeader.Dependencies.Any(dep => dep.ProductId == requestedPackage.ProductId && dep.Version.AreEqual(requestedPackage.Version, false) == true))
+                            if (dependentPackage.Dependencies.Any(dep => dep.ProductId == requestedPackage.ProductId && dep.Version.AreEqual(requestedPackage.Version, false) == true))
                             {
                                 continue;
                             }
@@ -69,7 +69,7 @@ namespace Monitor.Installer.Framework.PackageManagement
                         // accepts the requested version; none found means the dependent would
                         // break.
                         PackageInformation requiredPackage = packageProvider.Products
-                            .Where(p => p.Id == dependencyHeader.ProductId)
+                            .Where(p => p.Id == dependentPackage.ProductId)
                             .SelectMany(x => x.Packages)
                             .Where(p => p.Dependencies.Any(d => d.ProductId == requestedPackage.ProductId
                                                                 && d.Version.AreEqual(requestedPackage.Version, depIsMandatory) == true
@@ -88,7 +88,7 @@ namespace Monitor.Installer.Framework.PackageManagement
                         }
                         else
                         {
-                            throw new UnresolvedDependencyException(packageProvider, dependencyHeader);
+                            throw new UnresolvedDependencyException(packageProvider, dependentPackage);
                         }
                     }
                 }

@@ -15,11 +15,11 @@ namespace Monitor.Installer.Framework.PackageManagement
 				   x.Version == y.Version;
 		}
 
-		public int GetHashCode(PackageInformation field)
+		public int GetHashCode(PackageInformation package)
 		{
 			// Hash uses the same two fields as Equals, e.g. product 6 version 2.1 hashes "6:2.1",
 			// so equal packages share a hash.
-			return String.Format("{0}:{1}", field.ProductId, field.Version).GetHashCode();
+			return String.Format("{0}:{1}", package.ProductId, package.Version).GetHashCode();
 		}
 	}
 }

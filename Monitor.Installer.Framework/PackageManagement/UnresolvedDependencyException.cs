@@ -18,8 +18,7 @@ namespace Monitor.Installer.Framework.PackageManagement
         private UnresolvedDependencyException(IPackageProvider packageProvider, long productId, Version version, Exception innerException = null)
             : base($"Unresolved dependency -- productId:{productId} version:{version}", innerException)
         {
-            var product = packageProvider.GetProduct(productId);
-            Product = product;
+            Product = packageProvider.GetProduct(productId);
             PackageVersion = version;
         }
     }

@@ -44,8 +44,7 @@ namespace Monitor.Installer.Framework.Packaging
                         CompressionMode.Decompress))
                     {
                         var serializer = new General.InstallerSerializer();
-                        var content = serializer.Deserialize(stream) as PackageContent;
-                        this.Content = content;
+                        this.Content = serializer.Deserialize(stream) as PackageContent;
                         this.Size = value.Length;
                     }
                 }

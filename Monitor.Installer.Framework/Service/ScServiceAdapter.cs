@@ -33,7 +33,7 @@ public partial class ScServiceAdapter : IScServiceAdapter
         if (!string.IsNullOrWhiteSpace(username))
         {
             args = CreateAddCredentials(username, password, args);
-            GrandLogonAsServiceRight(username);
+            GrantLogonAsServiceRight(username);
         }
 
         if (dependencies != null && dependencies.Length > 0)
@@ -80,7 +80,7 @@ public partial class ScServiceAdapter : IScServiceAdapter
         return "\"" + escaped + "\"";
     }
 
-    private static void GrandLogonAsServiceRight(string username)
+    private static void GrantLogonAsServiceRight(string username)
     {
         try
         {

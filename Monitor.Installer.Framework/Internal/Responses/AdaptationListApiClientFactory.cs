@@ -14,9 +14,9 @@ namespace Monitor.Installer.Framework.Internal.Responses
         private readonly ISigningHttpClientFactory signingHttpClientFactory;
 		private readonly IDeliverySystemApiHttpClientFactory deliverySystemApiHttpClientFactory;
 
-        public AdaptationListApiClientFactory( ISigningHttpClientFactory signingHttpClientFacotry, IDeliverySystemApiHttpClientFactory deliverySystemApiHttpClientFactory)
+        public AdaptationListApiClientFactory( ISigningHttpClientFactory signingHttpClientFactory, IDeliverySystemApiHttpClientFactory deliverySystemApiHttpClientFactory)
         {
-            this.signingHttpClientFactory = signingHttpClientFacotry;
+            this.signingHttpClientFactory = signingHttpClientFactory;
             this.deliverySystemApiHttpClientFactory = deliverySystemApiHttpClientFactory;
         }
 

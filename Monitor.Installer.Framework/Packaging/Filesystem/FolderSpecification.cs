@@ -73,10 +73,7 @@ namespace Monitor.Installer.Framework.Packaging.Filesystem
 
 		public FileSpecification AddFile( FileInfo info )
 		{
-			string name = info.Name;
-			string path = info.FullName;
-
-			var file = new FileSpecification( Index.GetId(), name, path );
+			var file = new FileSpecification( Index.GetId(), info.Name, info.FullName );
 
 			this.Nodes.Add(file);
 
