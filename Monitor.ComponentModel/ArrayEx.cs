@@ -16,20 +16,20 @@ namespace Monitor.ComponentModel
             }
             else
             {
-                var impl = new T[existing.Length + 1];
-                Array.Copy(existing, impl, existing.Length);
-                impl[existing.Length] = addition;
-                return impl;
+                var result = new T[existing.Length + 1];
+                Array.Copy(existing, result, existing.Length);
+                result[existing.Length] = addition;
+                return result;
             }
         }
         public static T[] Merge<T>(T[] first, T[] second)
         {
             // Either argument being null throws. The elements of first come before those of
             // second.
-            var impl = new T[first.Length + second.Length];
-            Array.Copy(first, impl, first.Length);
-            Array.Copy(second, 0, impl, first.Length, second.Length);
-            return impl;
+            var result = new T[first.Length + second.Length];
+            Array.Copy(first, result, first.Length);
+            Array.Copy(second, 0, result, first.Length, second.Length);
+            return result;
         }
     }
 }

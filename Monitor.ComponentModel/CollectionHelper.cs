@@ -59,7 +59,7 @@ namespace Monitor.ComponentModel
 
 		public static T FindNext<T>(T item, IEnumerable<T> collection) where T : class
 		{
-			T candidatePlusOne = default(T);
+			T foundItem = default(T);
 			T candidate = default(T);
 
 			foreach (var new_item in collection)
@@ -67,14 +67,14 @@ namespace Monitor.ComponentModel
 				if (new_item != item)
 				{
 					candidate = new_item;
-					if (candidatePlusOne != null)
+					if (foundItem != null)
 					{
 						return candidate;
 					}
 				}
 				else
 				{
-					candidatePlusOne = new_item;
+					foundItem = new_item;
 				}
 			}
 
@@ -83,7 +83,7 @@ namespace Monitor.ComponentModel
 
 		public T? FindNext<T>(T? item, IEnumerable<T> collection) where T : struct
 		{
-			T? candidatePlusOne = null;
+			T? foundItem = null;
 			T? candidate = null;
 
 			foreach (var new_item in collection)
@@ -91,14 +91,14 @@ namespace Monitor.ComponentModel
 				if (!Equals(new_item, item))
 				{
 					candidate = new_item;
-					if (candidatePlusOne != null)
+					if (foundItem != null)
 					{
 						return candidate;
 					}
 				}
 				else
 				{
-					candidatePlusOne = new_item;
+					foundItem = new_item;
 				}
 			}
 

@@ -35,9 +35,9 @@ namespace Monitor.ComponentModel
                 // Numbers are formatted invariantly before parsing, and Enum.Parse accepts names
                 // or numeric text. For example, int 2 becomes "2", which maps to the member with
                 // value 2.
-                var str = value as IConvertible;
-                if (str != null)
-                    return Enum.Parse(conversionType, str.ToString(CultureInfo.InvariantCulture));
+                var convertible = value as IConvertible;
+                if (convertible != null)
+                    return Enum.Parse(conversionType, convertible.ToString(CultureInfo.InvariantCulture));
                 return Enum.Parse(conversionType,value.ToString());
             }
 
@@ -74,8 +74,8 @@ namespace Monitor.ComponentModel
             if (conversionType.TryGetBusinessKeyType() != null)
             {
                 var valueType = conversionType.GetProperty("Key").PropertyType;
-                var businessKeyType = conversionType.GetConstructor(new[]{valueType});
-                return businessKeyType.Invoke(new[]{System.Convert.ChangeType(value, valueType)});
+                var businessKeyConstructor = conversionType.GetConstructor(new[]{valueType});
+                return businessKeyConstructor.Invoke(new[]{System.Convert.ChangeType(value, valueType)});
             }
 
             // A string becomes a text match and a long becomes an id match. Any other value falls

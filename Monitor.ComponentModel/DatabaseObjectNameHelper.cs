@@ -38,14 +38,14 @@ public static class DatabaseObjectNameHelper
         return foreignKeyName;
     }
 
-    private static string SafeSubstring(string input, int lenght)
+    private static string SafeSubstring(string input, int length)
     {
-        if (input.Length < lenght)
+        if (input.Length < length)
         {
             return input;
         }
 
-        return input.Substring(0, lenght);
+        return input.Substring(0, length);
     }
 
     /// <summary>

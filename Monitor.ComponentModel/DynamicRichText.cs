@@ -42,9 +42,9 @@ namespace Monitor.ComponentModel
 		/// </summary>
 		public virtual DynamicRichText DeepCopy(IParent parent)
 		{
-			var phrase = new DynamicRichText(parent);
-			this.Translations.Run(t => phrase.SetTranslation(t.LanguageId, t.Text, t.RawText));
-			return phrase;
+			var copy = new DynamicRichText(parent);
+			this.Translations.Run(t => copy.SetTranslation(t.LanguageId, t.Text, t.RawText));
+			return copy;
 		}
 
 		[Identity(false)]

@@ -14,7 +14,7 @@ public static class IdGeneratorResolver
     /// </summary>
     public static IDisposable SetCurrent(IIdGenerator generator)
     {
-        var parent = s_current;
-        return new ActionScopeLight(() => s_current = generator, () => s_current = parent);
+        var previous = s_current;
+        return new ActionScopeLight(() => s_current = generator, () => s_current = previous);
     }
 }

@@ -204,10 +204,9 @@ namespace Monitor.ComponentModel
         public static TimeSpan Round(TimeSpan timeSpan, TimeRoundingBase roundingBase)
         {
             // Rounds the magnitude and then restores the sign, so halves round away from zero:
-            // -1:30 rounded to Hour gives -2:00. isPositive holds the sign factor -1 or 1, not a
-            // bool.
+            // -1:30 rounded to Hour gives -2:00.
             var duration = timeSpan.Duration();
-            var isPositive = timeSpan < TimeSpan.Zero ? -1 : 1;
+            var sign = timeSpan < TimeSpan.Zero ? -1 : 1;
  
             TimeSpan result;
             switch (roundingBase)
@@ -235,7 +234,7 @@ namespace Monitor.ComponentModel
                     // None, Month and Year are not handled here and throw.
                     throw new UnknownSwitchCaseException<TimeRoundingBase>(roundingBase);
             }
-            return TimeSpan.FromTicks(result.Ticks * isPositive);
+            return TimeSpan.FromTicks(result.Ticks * sign);
         }
 
         /// <summary>

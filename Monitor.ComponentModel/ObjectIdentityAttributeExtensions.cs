@@ -68,6 +68,6 @@ public static class ObjectIdentityAttributeExtensions
     public static object? GetIdentityPropertyValue(this object @this)
     {
         return @this.GetIdentityProperty()
-                    .GetValue(@this); // we let NPE go out if we can't access this unknown property, so its not lost in background
+                    .GetValue(@this); // we let the NullReferenceException go out if we can't access this unknown property, so its not lost in background
     }
 }

@@ -142,11 +142,11 @@ public abstract class TranslatedEntityBase<TContract, TImpl> : EventSourceAggreg
 
 	public virtual void CopyTranslations(ITranslatable<TContract> target)
 	{
-		foreach (TContract tmsl in GetAllTranslations())
+		foreach (TContract translation in GetAllTranslations())
 		{
 			// The system translation comes first with the default language id, so the target
 			// copies it into its own system translation.
-			CopyValues(tmsl, target.GetOrCreateTranslation(tmsl.LanguageId));
+			CopyValues(translation, target.GetOrCreateTranslation(translation.LanguageId));
 		}
 	}
 

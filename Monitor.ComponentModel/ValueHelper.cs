@@ -139,17 +139,17 @@ namespace Monitor.ComponentModel
         /// </summary>
         private static bool? TryParse<T>(Type targetType, string value, out object result, ParseFunction<T> parser)
         {
-            T result1 = default;
-            bool? flag = null;
+            T parsed = default;
+            bool? parseSucceeded = null;
             if (targetType == typeof(T))
             {
-                result1 = default;
-                flag = parser(value, out result1);
+                parsed = default;
+                parseSucceeded = parser(value, out parsed);
             }
 
-            result = result1;
+            result = parsed;
 
-            return flag;
+            return parseSucceeded;
         }
     }
 }

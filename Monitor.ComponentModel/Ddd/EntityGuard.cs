@@ -101,17 +101,17 @@ namespace Monitor.ComponentModel.Ddd
         {
             // Collects each expected key that is absent from results. A null results treats every
             // expected key as missing, and an empty expected set never throws.
-            var removedItems = expectedResults
+            var missingKeys = expectedResults
                 .Where(expected =>
                     results == null || results.All(x => x != expected)
                 )
                 .ToArray();
 
-            if (removedItems.Length > 0)
+            if (missingKeys.Length > 0)
             {
                 // Example: missing keys A and B give the id text "A, B", built from each key's
                 // ToString.
-                var ids = string.Join(", ", removedItems);
+                var ids = string.Join(", ", missingKeys);
                 ThrowNotFound<T>("{0} {1} was not found", typeof(T), ids);
             }
         }

@@ -42,15 +42,15 @@ namespace Monitor.ComponentModel.SystemExtensions
         public static void UnsubscribeFromAllEvents(this Component @this)
         {
             var events = s_events(@this);
-            var listHead = s_listHead(events);
-            while (listHead != null)
+            var entry = s_listHead(events);
+            while (entry != null)
             {
                 // Removing an entry's full combined delegate clears every subscriber under that
                 // key in one call.
-                var key = s_listEntryKey(listHead);
-                var handler = s_listEntryHandler(listHead);
+                var key = s_listEntryKey(entry);
+                var handler = s_listEntryHandler(entry);
                 events.RemoveHandler(key, handler);
-                listHead = s_listEntryNext(listHead);
+                entry = s_listEntryNext(entry);
             }
         }
     }

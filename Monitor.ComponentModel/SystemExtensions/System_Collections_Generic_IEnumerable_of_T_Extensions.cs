@@ -275,13 +275,13 @@ namespace Monitor.ComponentModel.SystemExtensions
             foreach (var child in childProvider(@this))
             {
                 // check child has children, if not child is a leaf
-                bool childIsNodeOrUnitTest = childProvider(child).Any();
+                bool childHasChildren = childProvider(child).Any();
 
                 // A child without children counts as one leaf. A child with children contributes
                 // only its own leaves through recursion, and the starting node itself is never
                 // counted. A root with children A (no children) and B (children C and D) gives 1 +
                 // 0 + 2 = 3.
-                childrenLeafCount += (childIsNodeOrUnitTest ? 0 : 1) + child.LeafCount(childProvider);
+                childrenLeafCount += (childHasChildren ? 0 : 1) + child.LeafCount(childProvider);
             }
             return childrenLeafCount;
         }
@@ -742,15 +742,15 @@ namespace Monitor.ComponentModel.SystemExtensions
             // iterator, that only happens on the first MoveNext. Left elements whose key has no
             // registered joins produce nothing. Each registered transform produces one result.
             right(resultsBuilder);
-            foreach (var leftSelector in left)
+            foreach (var leftItem in left)
             {
                 IReadOnlyCollection<Func<TLeft, TResult>> joinExpressions;
-                TKey knownKey = leftKeySelector(leftSelector);
-                if (resultsBuilder.Joins.TryGetValue(knownKey, out joinExpressions))
+                TKey leftKey = leftKeySelector(leftItem);
+                if (resultsBuilder.Joins.TryGetValue(leftKey, out joinExpressions))
                 {
                     foreach (var transform in joinExpressions)
                     {
-                        yield return transform(leftSelector);
+                        yield return transform(leftItem);
                     }
                 }
             }

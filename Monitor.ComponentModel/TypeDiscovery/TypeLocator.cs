@@ -34,7 +34,7 @@ namespace Monitor.ComponentModel.TypeDiscovery
         {
             return this.assemblies.SelectMany(a => a.GetTypes())
                 .SelectMany(t => t.GetMethods())
-                .FirstOrDefault(m => m.GetCustomAttributes<TAttribute>().Any() && this.MatchParamters(m.GetParameters(), arguments));
+                .FirstOrDefault(m => m.GetCustomAttributes<TAttribute>().Any() && this.MatchParameters(m.GetParameters(), arguments));
         }
 
         public MethodInfo TryLocateMethod(System.Func<MethodInfo, bool> methodMatcher)
@@ -46,7 +46,7 @@ namespace Monitor.ComponentModel.TypeDiscovery
 
         public IEnumerable<Assembly> Assemblies => this.assemblies;
 
-        private bool MatchParamters(System.Reflection.ParameterInfo[] methodParameters, System.Type[] arguments)
+        private bool MatchParameters(System.Reflection.ParameterInfo[] methodParameters, System.Type[] arguments)
         {
             if (methodParameters.Length != arguments.Length)
             {

@@ -215,8 +215,8 @@ namespace Monitor.ComponentModel.Rest.DesktopUriProtocol
             {
                 // A missing iaction gives None. Text that is present but not in the map throws
                 // InvalidOperationException from First.
-                if (uriBuilder.TryGetQueryParam(QParam.InteractiveAction, out var mbstr))
-                    return s_interactiveActions.First(kvp => kvp.Value == mbstr).Key;
+                if (uriBuilder.TryGetQueryParam(QParam.InteractiveAction, out var interactiveActionText))
+                    return s_interactiveActions.First(kvp => kvp.Value == interactiveActionText).Key;
                 else
                     return InteractiveAction.None;
             }

@@ -28,13 +28,13 @@ namespace Monitor.ComponentModel.Utils.FileSystem
         {
             DriveInfo[] systemDrives = DriveInfo.GetDrives();
 
-            IDriveInfo[] itdDrives = new IDriveInfo[systemDrives.Length];
+            IDriveInfo[] drives = new IDriveInfo[systemDrives.Length];
             for (int i = 0; i < systemDrives.Length; i++)
             {
-                itdDrives[i] = new DriveInfoAdapter(systemDrives[i], this.userAccessRightsHelper);
+                drives[i] = new DriveInfoAdapter(systemDrives[i], this.userAccessRightsHelper);
             }
 
-            return itdDrives;
+            return drives;
         }
     }
 }

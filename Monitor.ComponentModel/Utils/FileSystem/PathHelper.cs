@@ -90,7 +90,7 @@ namespace Monitor.ComponentModel.Utils.FileSystem
             RegexOptions.Compiled);
 
         // in order to preserve the old behavior wrt. * and ? we need to special-case the last character
-        static Regex ILlegalFileNameCharactersLast => new Regex(
+        static Regex IllegalFileNameCharactersLast => new Regex(
             string.Format("[{0}]$", Regex.Escape(new string(Path.GetInvalidFileNameChars()))),
             RegexOptions.Compiled);
 
@@ -104,7 +104,7 @@ namespace Monitor.ComponentModel.Utils.FileSystem
             if (!string.IsNullOrEmpty(fileName))
             {
                 var partlySanitizedFileName = IllegalFileNameCharacters.Replace(fileName, replacement);
-                return ILlegalFileNameCharactersLast.Replace(partlySanitizedFileName, string.Empty);
+                return IllegalFileNameCharactersLast.Replace(partlySanitizedFileName, string.Empty);
             }
 
             return fileName;
