@@ -30,8 +30,7 @@ namespace Monitor.ComponentModel
             var dllToCheck = new FileInfo(path);
             if (dllToCheck.Exists)
             {
-                var assembly = Assembly.LoadFile(path);
-                return assembly;
+                return Assembly.LoadFile(path);
             }
             else
             {

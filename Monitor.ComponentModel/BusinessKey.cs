@@ -143,8 +143,7 @@ namespace Monitor.ComponentModel
 		/// <returns>BusinessKey<![CDATA[<T>]]> with key equal to the long value of the string (db identity)</returns>
 		public static explicit operator BusinessKey<T>(string id)
 		{
-			var result = new BusinessKey<T>(System.Convert.ToInt64(id));
-			return result;
+			return new BusinessKey<T>(System.Convert.ToInt64(id));
 		}
 
 		/// <summary>

@@ -14,7 +14,7 @@ namespace Monitor.ComponentModel;
 /// </summary>
 public class TimeBasedSequenceIdGenerator : IIdGenerator
 {
-	internal const long TicksPerQuarterSec = 10_000_000/4;
+	internal const long TicksPerQuarterSec = TimeSpan.TicksPerSecond/4;
 	private const int PartitionBits = 30;
 	private const long TicksMask = 0x3FFFFFFFF;
 	private static readonly long s_epoch;
@@ -87,8 +87,7 @@ public class TimeBasedSequenceIdGenerator : IIdGenerator
 		// Only the low 30 bits survive, so counter wrap and negative values never reach the time
 		// bits.
 		count = (count ^ s_flux) & ((1L << PartitionBits) - 1);
-		long result = (GetTicksOffset() / TicksPerQuarterSec & TicksMask) << PartitionBits | count;
-		return result;
+		return (GetTicksOffset() / TicksPerQuarterSec & TicksMask) << PartitionBits | count;
 	}
 
 	private static long GetTicksOffset()

@@ -5,8 +5,7 @@ public static class TranslatedExtensions
     public static string SafeGetTranslationWithFallback<T>(this ITranslated<T> translated, Func<T, string> property, ITranslationContext context)
         where T : class, ITranslation
     {
-        // The context must also implement ISystemLanguageProvider, or this cast throws.
-        return translated.SafeGetTranslationWithMultiFallback(property, (ISystemLanguageProvider)context, context.TranslationSelectionBehavior, context.CurrentLanguageId);
+        return translated.SafeGetTranslationWithMultiFallback(property, context, context.TranslationSelectionBehavior, context.CurrentLanguageId);
     }
 
     private static string SafeGetTranslationWithMultiFallback<T>(this ITranslated<T> translated, Func<T, string> property, ISystemLanguageProvider systemLanguageProvider, SystemTranslationSelectionBehavior behavior, params BusinessKey<LanguageCode>[] languages)

@@ -30,7 +30,7 @@ namespace Monitor.ComponentModel
         {
             T instance = new T();
             Type tInfo = instance.GetType();
-            // Run comes from System.Interactive and enumerates straight away, so all properties
+            // Run (System_Linq_Extensions) enumerates straight away, so all properties
             // are set before the instance is returned.
             element.Attributes()
                 .Run(a =>

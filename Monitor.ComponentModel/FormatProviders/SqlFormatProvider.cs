@@ -68,7 +68,6 @@ namespace Monitor.ComponentModel.FormatProviders
                 }
                 else if (arg is Enum)
                 {
-                    Enum value = (Enum)arg;
                     // Enums are written as their underlying number, e.g. a member with value 3
                     // gives "3"; the cast assumes an int-based enum.
                     return ((int)arg).ToString();

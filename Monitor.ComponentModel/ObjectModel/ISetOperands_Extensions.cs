@@ -13,8 +13,7 @@ namespace Monitor.ComponentModel.ObjectModel
         {
             var sum   = anOperand.Union(toXorWith);
             var prod  = anOperand.Intersection(toXorWith);
-            var xored = sum.Difference(prod);
-            return xored;
+            return sum.Difference(prod);
         }
     }
 }

@@ -32,8 +32,7 @@ namespace System
             // on that date.
             var localDate = date.ToDateTime();
             var utcOffset = timeZone.GetUtcOffset(localDate);
-            var dto = new DateTimeOffset(localDate, utcOffset);
-            return dto;
+            return new DateTimeOffset(localDate, utcOffset);
         }
 
         public static DateTimeZone ToDateTimeZone(this DateOnly date, TimeZoneInfo timeZone)

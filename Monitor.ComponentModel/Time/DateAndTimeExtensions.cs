@@ -55,8 +55,7 @@ namespace Monitor.ComponentModel.Time
             // The offset is taken at local midnight. The DateTime has Kind Unspecified, so
             // GetUtcOffset reads it as a clock time in this zone.
             TimeSpan offset = timeZoneInfo.GetUtcOffset(dateWithoutHours);
-            var dateWithOffset = new DateTimeOffset(dateWithoutHours, offset);
-            return dateWithOffset;
+            return new DateTimeOffset(dateWithoutHours, offset);
         }
 
         public static DateTimeOffset? FromDateOnly(this TimeZoneInfo timeZoneInfo, DateOnly? date)
@@ -66,8 +65,7 @@ namespace Monitor.ComponentModel.Time
 
             DateTime dateWithoutHours = new DateTime(date.Value.Year, date.Value.Month, date.Value.Day);
             TimeSpan offset = timeZoneInfo.GetUtcOffset(dateWithoutHours);
-            var dateWithOffset = new DateTimeOffset(dateWithoutHours, offset);
-            return dateWithOffset;
+            return new DateTimeOffset(dateWithoutHours, offset);
         }
 
         public static DateTimeOffset FromDateOnly(this ITimeZoneContext timeZoneProvider, DateTime dateTime)
@@ -80,8 +78,7 @@ namespace Monitor.ComponentModel.Time
             // The DateTimeOffset constructor throws if dateTime is Utc with a non-zero offset, or
             // Local with an offset other than the machine's own. Pass Unspecified values.
             TimeSpan offset = timeZoneInfo.GetUtcOffset(dateTime);
-            var dateWithOffset = new DateTimeOffset(dateTime, offset);
-            return dateWithOffset;
+            return new DateTimeOffset(dateTime, offset);
         }
 
 
@@ -97,8 +94,7 @@ namespace Monitor.ComponentModel.Time
             // SpecifyKind relabels the value without shifting it, so an Unspecified or Local input
             // is treated as if it were already UTC.
             var utcRegardedDateTime = new DateTimeOffset(DateTime.SpecifyKind(date, DateTimeKind.Utc), TimeSpan.Zero);
-            var localNowDateTime = TimeZoneInfo.ConvertTime(utcRegardedDateTime, timeZoneInfo);
-            return localNowDateTime;
+            return TimeZoneInfo.ConvertTime(utcRegardedDateTime, timeZoneInfo);
         }
 
 
@@ -132,8 +128,7 @@ namespace Monitor.ComponentModel.Time
                 return null;
 
             var utcRegardedDateTime = new DateTimeOffset(DateTime.SpecifyKind(date.Value, DateTimeKind.Utc), TimeSpan.Zero);
-            var localNowDateTime = TimeZoneInfo.ConvertTime(utcRegardedDateTime, timeZoneInfo);
-            return localNowDateTime;
+            return TimeZoneInfo.ConvertTime(utcRegardedDateTime, timeZoneInfo);
         }
 
 

@@ -53,8 +53,7 @@ namespace Monitor.ComponentModel.Time
             // The offset is looked up from the UTC instant, which is never ambiguous. It therefore
             // matches LocalTime even during a repeated hour.
             TimeSpan offset = TimeZone.GetUtcOffset(UtcTime);
-            var dateWithOffset = new DateTimeOffset(localTime, offset);
-            return dateWithOffset;
+            return new DateTimeOffset(localTime, offset);
         }
 
         public DateTimeZone Add(TimeSpan time)

@@ -111,7 +111,7 @@ namespace Monitor.ComponentModel.Utils
                 // A contained period splits this one into left and right remainders, for example
                 // [08:00-12:00] minus [09:00-10:00] gives [08:00-09:00] and [10:00-12:00]. A
                 // zero-length side is dropped by Union.
-                return ((ITimeInterval)new TimeInterval(this.Start, other.Start)).Union(new TimeInterval(other.End, this.End)).Optimize();
+                return new TimeInterval(this.Start, other.Start).Union(new TimeInterval(other.End, this.End)).Optimize();
             }
 
             if (other.Contains(this)) return TimeInterval.Empty;

@@ -7,7 +7,7 @@ using System.Text;
 namespace Monitor.ComponentModel.Utils.FileSystem
 {
     /// <summary>
-    /// RCR-043 File name variable replacer.
+    /// File name variable replacer.
     /// </summary>
     public class FileNameVariableReplacer : IFileNameVariableReplacer
     {

@@ -26,12 +26,11 @@ namespace Monitor.ComponentModel.Utils.FileSystem
             {
                 DirectorySecurity security = new DirectoryInfo(fileSystemInfo.FullName).GetAccessControl();
                 rules = security.GetAccessRules(true, true, typeof(SecurityIdentifier));
-                var accessRules = rules;
                 using var identity = WindowsIdentity.GetCurrent();
                 // Returns whether the first inherited or explicit rule for the current user or one
                 // of its groups that shares a bit with accessType is an allow rule. When no rule
                 // matches, result stays true; only an exception yields false.
-                foreach (FileSystemAccessRule rule in accessRules)
+                foreach (FileSystemAccessRule rule in rules)
                 {
                     if ((rule.FileSystemRights & accessType) > 0
                         && (rule.IdentityReference.Equals(identity.User) || identity.Groups?.Contains(rule.IdentityReference) == true))

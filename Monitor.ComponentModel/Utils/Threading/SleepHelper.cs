@@ -4,7 +4,7 @@ using System.Threading;
 namespace Monitor.ComponentModel.Utils.Threading
 {
     /// <summary>
-    /// RCR-036 Mockable helpers for sleeping with wrappers for static methods.
+    /// Mockable helpers for sleeping with wrappers for static methods.
     /// </summary>
     [ExcludeFromCodeCoverage]
     public class SleepHelper : ISleepHelper
