@@ -30,7 +30,7 @@ public partial class BIDatabaseEngineSelectionPage : BIInstallationPageBase
         ViewModel.DatabaseEngine = BIDatabaseEngine.SqlLite;
     }
 
-    private void PostgreChecked(object sender, RoutedEventArgs e)
+    private void PostgreSqlChecked(object sender, RoutedEventArgs e)
     {
         ViewModel.DatabaseEngine = BIDatabaseEngine.PostgreSql;
     }

@@ -155,8 +155,8 @@ namespace Monitor.Installer.WiX.Installer.BIServer
         }
         public override bool OnNext()
         {
-            // Without HTTPS the wizard jumps to page index 7 instead of the default next page.
-            if (!UseHttpsForBIServer) { NextIndex = 7; }
+            // Without HTTPS the wizard skips the certificate page for the database engine selection.
+            if (!UseHttpsForBIServer) { NextIndex = (int)BIServerInstallationPages.BIDatabaseEngineSelectionPage; }
 
             Context.ServicePassword = Password;
             return base.OnNext();

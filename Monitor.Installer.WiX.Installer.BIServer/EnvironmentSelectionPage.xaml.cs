@@ -6,7 +6,7 @@ namespace Monitor.Installer.WiX.Installer.BIServer
     /// <summary>
     /// Interaction logic for EnvironmentSelectionPage.xaml
     /// </summary>
-    [InstallationPage(3)]
+    [InstallationPage((int)BIServerInstallationPages.EnvironmentSelectionPage)]
     public partial class EnvironmentSelectionPage : BIInstallationPageBase
     {
         /// <summary>

@@ -5,7 +5,7 @@ namespace Monitor.Installer.WiX.Installer.BIServer
 	/// <summary>
 	/// Interaction logic for InstallationCompletedPage.xaml.
 	/// </summary>
-	[InstallationPage(12)]
+	[InstallationPage((int)BIServerInstallationPages.InstallationCompletedPage)]
 	public partial class InstallationCompletedPage : BIInstallationPageBase
 	{
         /// <summary>

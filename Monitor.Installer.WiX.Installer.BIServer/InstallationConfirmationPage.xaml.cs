@@ -5,7 +5,7 @@ namespace Monitor.Installer.WiX.Installer.BIServer
 	/// <summary>
 	/// Interaction logic for InstallationConfirmationPage.xaml
 	/// </summary>
-	[InstallationPage(10)]
+	[InstallationPage((int)BIServerInstallationPages.InstallationConfirmationPage)]
 	public partial class InstallationConfirmationPage : BIInstallationPageBase
 	{
         /// <summary>

@@ -17,11 +17,11 @@ namespace Monitor.Installer.WiX.Installer.BIServer
             switch (Context.BIDatabaseEngine)
             {
                 case BIDatabaseEngine.SqlLite:
-                    return 7;
+                    return (int)BIServerInstallationPages.BIDatabaseEngineSelectionPage;
                 case BIDatabaseEngine.PostgreSql:
-                    return 8;
+                    return (int)BIServerInstallationPages.BIPostgreSqlDatabaseSettingsPage;
                 case BIDatabaseEngine.MsSql:
-                    return 9;
+                    return (int)BIServerInstallationPages.BIMsSqlServerSettingsPage;
                 default:
                     // An engine outside the three known values fails here rather than guessing a
                     // page.

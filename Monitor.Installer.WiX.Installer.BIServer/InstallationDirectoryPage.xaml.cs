@@ -7,7 +7,7 @@ namespace Monitor.Installer.WiX.Installer.BIServer
     /// <summary>
     /// Interaction logic for InstallationDirectoryPage.xaml
     /// </summary>
-    [InstallationPage(4)]
+    [InstallationPage((int)BIServerInstallationPages.InstallationDirectoryPage)]
     public partial class InstallationDirectoryPage : BIInstallationPageBase
     {
         /// <summary>

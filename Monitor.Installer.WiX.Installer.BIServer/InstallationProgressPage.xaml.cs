@@ -3,7 +3,7 @@ using Monitor.Installer.WiX.Common.ViewModels;
 
 namespace Monitor.Installer.WiX.Installer.BIServer
 {
-	[InstallationPage(11)]
+	[InstallationPage((int)BIServerInstallationPages.InstallationProgressPage)]
 	public partial class InstallationProgressPage : BIInstallationPageBase
 	{
 		private InstallationProgressPageViewModel<BIServerInstallationContext> ViewModel { get; set; }

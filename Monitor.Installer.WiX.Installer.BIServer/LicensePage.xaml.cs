@@ -8,7 +8,7 @@ namespace Monitor.Installer.WiX.Installer.BIServer
     /// <summary>
     /// Interaction logic for LicensePage.xaml
     /// </summary>
-    [InstallationPage(1)]
+    [InstallationPage((int)BIServerInstallationPages.LicensePage)]
     public partial class LicensePage : BIInstallationPageBase
     {
         private LicensePageViewModel ViewModel { get; set; }

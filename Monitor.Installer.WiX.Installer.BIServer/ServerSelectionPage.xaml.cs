@@ -5,7 +5,7 @@ namespace Monitor.Installer.WiX.Installer.BIServer
     /// <summary>
     /// Interaction logic for ServerSelectionPage.xaml
     /// </summary>
-    [InstallationPage(2)]
+    [InstallationPage((int)BIServerInstallationPages.ServerSelectionPage)]
     public partial class ServerSelectionPage : BIInstallationPageBase
     {
         public ServerSelectionPage()

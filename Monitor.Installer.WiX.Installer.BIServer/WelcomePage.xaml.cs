@@ -5,7 +5,7 @@ namespace Monitor.Installer.WiX.Installer.BIServer
 	/// <summary>
 	/// Interaction logic for WelcomePage.xaml
 	/// </summary>
-	[InstallationPage(0)]
+	[InstallationPage((int)BIServerInstallationPages.WelcomePage)]
 	public partial class WelcomePage : BIInstallationPageBase
 	{
 		public WelcomePage()

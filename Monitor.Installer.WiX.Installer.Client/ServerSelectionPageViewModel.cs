@@ -54,18 +54,18 @@ public class ServerSelectionPageViewModel : InstallationPageViewModelBase<Client
         if (Context.UseAutomaticDiscovery)
         {
             var servers = Context.AutoDiscoveryService?.GetAll() ?? Enumerable.Empty<ServerInfo>();
-            foreach (var server in servers.Where(x => x.SystemId == certificate.SystemId).Select(x => x.IpAddress))
+            foreach (var ipAddress in servers.Where(x => x.SystemId == certificate.SystemId).Select(x => x.IpAddress))
             {
                 string address;
                 try
                 {
-                    address = Dns.GetHostEntry(server).HostName;
+                    address = Dns.GetHostEntry(ipAddress).HostName;
                 }
                 catch (System.Net.Sockets.SocketException ex)
                 {
                     if (ex.ErrorCode == WSAHOST_NOT_FOUND)
                     {
-                        address = server.ToString();
+                        address = ipAddress.ToString();
                     }
                     else
                     {
@@ -86,9 +86,9 @@ public class ServerSelectionPageViewModel : InstallationPageViewModelBase<Client
     {
         var certificate = Certificate.LoadFromFile(Context.LicensePath);
 
-        var servers = GetAddresses(certificate);
+        var addresses = GetAddresses(certificate);
 
-        foreach (var serverAddress in servers)
+        foreach (var serverAddress in addresses)
         {
             var packageManagerSettings = new PackageManagerSettings
             {
@@ -99,8 +99,8 @@ public class ServerSelectionPageViewModel : InstallationPageViewModelBase<Client
             };
             using (var packageManager = new PackageManager(packageManagerSettings, new NetworkClientFactory()))
             {
-                var report = new RequestAvailableEnvironmentsAction(certificate.SystemId, certificate.PrivateKey);
-                var configuration = packageManager.NetworkClient.SendWithReply<InstallationEnvironment.Configuration>(report);
+                var action = new RequestAvailableEnvironmentsAction(certificate.SystemId, certificate.PrivateKey);
+                var configuration = packageManager.NetworkClient.SendWithReply<InstallationEnvironment.Configuration>(action);
 
                 foreach (var info in configuration.Environments)
                 {

@@ -6,7 +6,7 @@ using System.Windows;
 
 namespace Monitor.Installer.WiX.Installer.FrontendServer;
 
-[InstallationPage(1)]
+[InstallationPage(PageIndex.LicensePage)]
 public partial class LicensePage : FrontendServerPageBase
 {
 	LicensePageViewModel ViewModel { get; set; }

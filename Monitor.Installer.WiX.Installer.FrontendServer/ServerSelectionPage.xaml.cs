@@ -2,7 +2,7 @@ using Monitor.Installer.WiX.Common;
 
 namespace Monitor.Installer.WiX.Installer.FrontendServer;
 
-[InstallationPage(2)]
+[InstallationPage(PageIndex.ServerSelectionPage)]
 public partial class ServerSelectionPage : FrontendServerPageBase
 {
 	public ServerSelectionPage()

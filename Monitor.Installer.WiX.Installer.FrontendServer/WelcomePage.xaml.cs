@@ -2,7 +2,7 @@ using Monitor.Installer.WiX.Common;
 
 namespace Monitor.Installer.WiX.Installer.FrontendServer;
 
-[InstallationPage(0)]
+[InstallationPage(PageIndex.WelcomePage)]
 public partial class WelcomePage : FrontendServerPageBase
 {
 	public WelcomePage()

@@ -25,7 +25,7 @@ namespace Monitor.Installer.WiX.Installer.Server
     /// </summary>
     public class DatabaseEngineSelectionVm : InstallationPageViewModelBase<ServerInstallationContext>
     {
-        private const string SqlAnyEngineName = "SQL Anywhere";
+        private const string SqlAnywhereEngineName = "SQL Anywhere";
         private const string MssqlEngineName = "Microsoft SQL Server";
 
         private readonly DatabaseEngineSettingsFactory factory;
@@ -36,12 +36,12 @@ namespace Monitor.Installer.WiX.Installer.Server
             factory = new DatabaseEngineSettingsFactory();
             DatabaseEngines = new[]
             {
-                SqlAnyEngineName,
+                SqlAnywhereEngineName,
                 MssqlEngineName
             };
             // A null DatabaseSettings in the context maps back to SQL Anywhere, and any stored
             // settings map to SQL Server. This keeps the choice when the page is revisited.
-            Engine = Context.DatabaseSettings == null ? SqlAnyEngineName : MssqlEngineName;
+            Engine = Context.DatabaseSettings == null ? SqlAnywhereEngineName : MssqlEngineName;
             // The settings object is kept even while SQL Anywhere is chosen, so values typed
             // earlier survive switching the engine back.
             settings = Context.DatabaseSettings ?? factory.CreateDefault();

@@ -118,8 +118,7 @@ namespace Monitor.Installer.WiX.Installer.Server
                 case EnvironmentSelectionPolicy.CreateAlways:
                     var certificate = packageManager.Certificate;
 
-                    var typeToCreate = environmentType;
-                    var createEnvironmentAction = new CreateEnvironmentAction(packageManager.NetworkClient.SystemId, typeToCreate, Environment.UserName, certificate.PrivateKey);
+                    var createEnvironmentAction = new CreateEnvironmentAction(packageManager.NetworkClient.SystemId, environmentType, Environment.UserName, certificate.PrivateKey);
                     // The server's reply is the id of the new environment, and the client then
                     // uses that id.
                     packageManager.NetworkClient.EnvironmentId = packageManager.NetworkClient.SendWithReply<long>(createEnvironmentAction, null);

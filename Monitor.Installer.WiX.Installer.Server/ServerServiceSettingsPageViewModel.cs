@@ -49,7 +49,7 @@ namespace Monitor.Installer.WiX.Installer.Server
             {
                 // The stored name is the qualified form when lookup succeeds, otherwise the typed
                 // text, so the user error is set as a side effect of assignment.
-                userName = TryConvertToQualifiedname(value);
+                userName = TryConvertToQualifiedName(value);
                 OnPropertyChanged(() => UserName);
                 UpdateValidation();
             }
@@ -196,7 +196,7 @@ namespace Monitor.Installer.WiX.Installer.Server
             }
         }
 
-        private string TryConvertToQualifiedname(string user)
+        private string TryConvertToQualifiedName(string user)
         {
             string qualifiedUserName;
             if (userNameLookup.VerifyUserExistance(user, out qualifiedUserName))

@@ -6,7 +6,7 @@ using System.Windows;
 
 namespace Monitor.Installer.WiX.Installer.WebServer;
 
-[InstallationPage(1)]
+[InstallationPage(PageIndex.LicensePage)]
 public partial class LicensePage : WebServerPageBase
 {
     LicensePageViewModel ViewModel { get; set; }

@@ -128,7 +128,7 @@ public class ServerSelectionPageViewModel : InstallationPageViewModelBase<WebSer
             if (!UseAutomaticDiscovery)
             {
                 Context.SelectedServer = Context.Servers[0];
-                NextIndex = 4;
+                NextIndex = PageIndex.InstallationDirectoryPage;
             }
 
             return true;

@@ -2,7 +2,7 @@ using Monitor.Installer.WiX.Common;
 
 namespace Monitor.Installer.WiX.Installer.WebServer;
 
-[InstallationPage(0)]
+[InstallationPage(PageIndex.WelcomePage)]
 public partial class WelcomePage : WebServerPageBase
 {
     public WelcomePage()

@@ -55,9 +55,9 @@ public class WebServerInstallerTests : IDisposable
 
             var serverPath = Path.Combine(installation.Folder, "MONITOR Web Server");
             Assert.True(File.Exists(Path.Combine(serverPath, "Monitor.Web.ServiceHost.exe")));
-            foreach (var host_ in new[] { "ServiceHost", "ConsoleHost" })
+            foreach (var hostName in new[] { "ServiceHost", "ConsoleHost" })
             {
-                var values = XDocument.Load(Path.Combine(serverPath, $"Monitor.Web.{host_}.dll.config")).Descendants("add")
+                var values = XDocument.Load(Path.Combine(serverPath, $"Monitor.Web.{hostName}.dll.config")).Descendants("add")
                     .ToDictionary(e => e.Attribute("key")!.Value, e => e.Attribute("value")!.Value);
                 Assert.Contains("localhost", values["ServerUrl"]);
                 Assert.Equal(("True", "8443"), (values["HostWithHttps"], values["Port"]));

@@ -1,5 +1,6 @@
 using Monitor.Installer.Framework.General;
 
+using Monitor.Installer.Framework.v2.Infrastructure;
 using Monitor.Installer.Framework.v2.Pipelining;
 
 using Newtonsoft.Json;
@@ -131,7 +132,7 @@ public class ApplyAppsettingsStep(IFileSystemAdapter fileSystemAdapter) : Pipeli
             };
         var connectionObject = new JObject
             {
-                { "ApiURL", $"https://{Context.SelectedServer.Address}:8001" },
+                { "ApiURL", $"https://{Context.SelectedServer.Address}:{MonitorServerAddressCreator.Port}" },
                 { "CertificateFile", "certificate.rsa" },
                 {"SqlAnywhere", innerObject}
             };

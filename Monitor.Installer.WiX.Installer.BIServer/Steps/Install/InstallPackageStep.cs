@@ -40,8 +40,8 @@ public class InstallPackageStep(IFileSystemAdapter fileSystemAdapter, IBIServerP
     protected override void Rollback()
     {
         var packageManager = Results.GetPipelineDataByKey<IPackageManagerAdapter>("PackageManager");
-        // Rollback looks up the product with the same id 33 used at install.
-        var product = packageManager.Database.Products.Single(p => p.Id == 33L);
+        // Rollback looks up the product with the same id used at install.
+        var product = packageManager.Database.Products.Single(p => p.Id == ProductConstants.BIServerProductIdentifier);
         var latestCompatiblePackage = packageManager.GetLatestCompatiblePackage(product);
 
         if (latestCompatiblePackage is not null)

@@ -35,7 +35,7 @@ public class UninstalledStep(IFileSystemAdapter fileSystemAdapter, IPackageManag
             var packageManager = packageManagerAdapterFactory.Create(packageManagerSettings);
             packageManager.Sync();
             // Only the first installed package of the BI server product is removed.
-            var installedPackage = packageManager.Database.InstalledPackages.FirstOrDefault(p => p.ProductId == 33L);
+            var installedPackage = packageManager.Database.InstalledPackages.FirstOrDefault(p => p.ProductId == Framework.General.ProductConstants.BIServerProductIdentifier);
 
             if (installedPackage is not null)
             {

@@ -1,4 +1,5 @@
 using Newtonsoft.Json.Linq;
+using Monitor.Installer.Framework.v2.Infrastructure;
 using Monitor.Installer.Framework.v2.Pipelining;
 using System.IO;
 
@@ -73,7 +74,7 @@ public class ApplyAppsettingsStep : PipelineStepBase
     {
         var json = new JObject
         {
-            { "MonitorServerUrl", $"https://{Context.SelectedServer.Address}:8001" }
+            { "MonitorServerUrl", $"https://{Context.SelectedServer.Address}:{MonitorServerAddressCreator.Port}" }
         };
 
         appSettings.AddOrUpdate("AppSettings", json);
@@ -162,7 +163,7 @@ public class ApplyAppsettingsStep : PipelineStepBase
                     {
                         ["ms1"] = new JObject
                         {
-                            ["Address"] = $"https://{Context.SelectedServer.Address}:8001/"
+                            ["Address"] = $"https://{Context.SelectedServer.Address}:{MonitorServerAddressCreator.Port}/"
                         }
                     }
                 }

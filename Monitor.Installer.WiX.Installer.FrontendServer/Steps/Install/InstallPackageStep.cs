@@ -24,16 +24,16 @@ public class InstallPackageStep(IFileSystemAdapter fileSystemAdapter, IFrontendS
 
         // This copy inside the product subfolder is deleted first so the fresh license copy below
         // replaces it.
-        var deleteTargetFile = Path.Combine(Context.InstallationFolder, "MONITOR Frontend Server", "certificate.rsa");
+        var packageCertificatePath = Path.Combine(Context.InstallationFolder, "MONITOR Frontend Server", "certificate.rsa");
 
-        if (fileSystemAdapter.FileExists(deleteTargetFile))
+        if (fileSystemAdapter.FileExists(packageCertificatePath))
         {
-            fileSystemAdapter.Delete(deleteTargetFile);
+            fileSystemAdapter.Delete(packageCertificatePath);
         }
 
         // The license is copied to two places: the install root and the product subfolder.
         fileSystemAdapter.CopyFile(Context.LicensePath, Path.Combine(Context.InstallationFolder, "certificate.rsa"));
-        fileSystemAdapter.CopyFile(Context.LicensePath, deleteTargetFile);
+        fileSystemAdapter.CopyFile(Context.LicensePath, packageCertificatePath);
 
         return StepCompletionStatus.Completed;
     }
@@ -43,21 +43,21 @@ public class InstallPackageStep(IFileSystemAdapter fileSystemAdapter, IFrontendS
         var packageManager = Results.GetPipelineDataByKey<IPackageManagerAdapter>("PackageManager");
 
         // Single throws unless exactly one product with this id is in the synced database.
-        var frontendServerProduct = packageManager.Database.Products.Single(p => p.Id == 34L);
+        var frontendServerProduct = packageManager.Database.Products.Single(p => p.Id == ProductConstants.FrontendServerProductId);
 
         // Rollback looks up the package again by the same rule used for install, so it targets the
         // package just installed.
-        var oldPackage = packageManager.GetLatestCompatiblePackage(frontendServerProduct);
+        var latestCompatiblePackage = packageManager.GetLatestCompatiblePackage(frontendServerProduct);
 
-        if (oldPackage != null)
+        if (latestCompatiblePackage != null)
         {
             var installBaton = new InstallBaton(packageManager.Database);
 
-            installBaton.AddDependency(oldPackage);
+            installBaton.AddDependency(latestCompatiblePackage);
 
             packageManager.Uninstall(installBaton);
 
-            packageManager.MarkAsDeleted(oldPackage);
+            packageManager.MarkAsDeleted(latestCompatiblePackage);
         }
     }
 }

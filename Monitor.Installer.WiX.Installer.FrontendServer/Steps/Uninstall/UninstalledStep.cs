@@ -43,7 +43,7 @@ public class UninstalledStep : PipelineStepBase
             var packageManager = packageManagerAdapterFactory.Create(settings);
             packageManager.Sync();
 
-            var package = packageManager.Database.InstalledPackages.FirstOrDefault(x => x.ProductId == 34L);
+            var package = packageManager.Database.InstalledPackages.FirstOrDefault(x => x.ProductId == ProductConstants.FrontendServerProductId);
 
             if (package != null)
             {

@@ -22,14 +22,14 @@ public class InstallAndStartServiceStep : PipelineStepBase
     
     protected override StepCompletionStatus Execute()
     {
-        var installationPath = PathHelper.GetWebServerServiceHostPath(Context.InstallationFolder);
+        var serviceHostPath = PathHelper.GetWebServerServiceHostPath(Context.InstallationFolder);
         
         // Removes a service left by an earlier install so that Install does not fail on an
         // existing name. Errors are ignored.
         StopAndUninstallService();
 
         var scService = scServiceAdapterFactory.Create("MonitorWebServer");
-        var result = scService.Install(installationPath, Context.WebServerUserName, Context.WebServerPassword);
+        var result = scService.Install(serviceHostPath, Context.WebServerUserName, Context.WebServerPassword);
         // Only a failed install is fatal. It throws so that the pipeline rolls back.
         if (result.ExitCode != ScExitCode.Success)
             throw new InstallationFailedException($"Failed to install service {"MonitorWebServer"}. Result: {result}");

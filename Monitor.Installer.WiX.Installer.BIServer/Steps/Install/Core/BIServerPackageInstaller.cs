@@ -1,3 +1,4 @@
+using Monitor.Installer.Framework.General;
 using Monitor.Installer.Framework.PackageManagement;
 using Monitor.Installer.WiX.Common;
 
@@ -10,7 +11,7 @@ public class BIServerPackageInstaller(ICommunicationLink communicationLink) : IB
         var installBaton = new InstallBaton(packageManager.Database);
 
         // Single throws if the catalogue holds no product with id 33, or more than one.
-        var product = packageManager.Database.Products.Single(p => p.Id == 33L);
+        var product = packageManager.Database.Products.Single(p => p.Id == ProductConstants.BIServerProductIdentifier);
         var latestCompatiblePackage = packageManager.GetLatestCompatiblePackage(product);
         // Dependencies are resolved into the baton before progress reporting is attached and the
         // install runs.

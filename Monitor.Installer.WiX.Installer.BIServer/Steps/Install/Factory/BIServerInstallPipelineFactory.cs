@@ -10,7 +10,7 @@ public class BIServerInstallPipelineFactory(IPipelineBuilderFactory pipelineBuil
         // Steps run in this order and the first failure aborts the pipeline. Package install reads
         // the adapter stored by the sync step, and encryption must come before the settings are
         // written.
-        var pipeline = pipelineBuilderFactory.Create()
+        return pipelineBuilderFactory.Create()
             .Add<CreateInstallationFolderStep>()
             .Add<SynchronizeDatabaseAndCertificateStep>()
             .Add<InstallPackageStep>()
@@ -18,6 +18,5 @@ public class BIServerInstallPipelineFactory(IPipelineBuilderFactory pipelineBuil
             .Add<ApplyAppsettingsStep>()
             .Add<InstallServiceStep>()
             .Build(PipelineAbortMode.Always);
-        return pipeline;
     }
 }

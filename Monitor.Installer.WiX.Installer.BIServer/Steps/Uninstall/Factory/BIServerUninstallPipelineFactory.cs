@@ -8,10 +8,9 @@ public class BIServerUninstallPipelineFactory(IPipelineBuilderFactory pipelineBu
     {
         // The service is stopped and removed before the package is uninstalled. The first failure
         // aborts the pipeline.
-        var pipeline = pipelineBuilderFactory.Create()
+        return pipelineBuilderFactory.Create()
             .Add<RemoveServiceStep>()
             .Add<UninstalledStep>()
             .Build(PipelineAbortMode.Always);
-        return pipeline;
     }
 }

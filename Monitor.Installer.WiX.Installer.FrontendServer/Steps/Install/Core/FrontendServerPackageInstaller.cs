@@ -1,3 +1,4 @@
+using Monitor.Installer.Framework.General;
 using Monitor.Installer.Framework.PackageManagement;
 using Monitor.Installer.WiX.Common;
 using System.Linq;
@@ -15,7 +16,7 @@ public class FrontendServerPackageInstaller(ICommunicationLink communicationLink
         var installBaton = new InstallBaton(packageManager.Database);
 
         // Single throws unless the synced database holds exactly one product with this id.
-        var frontendServerProduct = packageManager.Database.Products.Single(p => p.Id == 34L);
+        var frontendServerProduct = packageManager.Database.Products.Single(p => p.Id == ProductConstants.FrontendServerProductId);
 
         var installPackage = packageManager.GetLatestCompatiblePackage(frontendServerProduct);
 
