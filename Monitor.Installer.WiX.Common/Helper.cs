@@ -9,8 +9,9 @@ public class Helper
     public const string CompanyName = "Example Vendor Ltd";
 
     /// <summary>
-    /// Write access counts only when some rule grants every Write bit and no rule denies them; one
-    /// matching deny rule anywhere, inherited or explicit, wins over all allows.
+    /// Only rules for the current user or its groups count. Write access counts only when one of
+    /// them grants every Write bit and none denies them; one matching deny rule anywhere, inherited
+    /// or explicit, wins over all allows.
     /// </summary>
     public static bool HasWritePermissionsOnFolder(string path)
     {

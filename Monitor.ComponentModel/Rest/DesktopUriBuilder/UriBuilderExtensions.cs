@@ -19,7 +19,7 @@ namespace Monitor.ComponentModel.Rest.DesktopUriBuilder
 
         /// <summary>
         /// Matches "?name=value" or "&amp;name=value". A pair with an empty value or no '=' is not
-        /// matched, and values come back exactly as written in the query.
+        /// matched, and TryGetQueryParam unescapes the value it matches.
         /// </summary>
         private static readonly Regex s_queryStringRegex = new Regex(@"[\?&](?<name>[^&=]+)=(?<value>[^&=]+)");
 

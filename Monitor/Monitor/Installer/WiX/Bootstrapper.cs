@@ -93,8 +93,8 @@ public class Bootstrapper : BootstrapperApplication
 		};
 
 		CancellationTokenSource cancellationTokenSource = new CancellationTokenSource();
-		// The token stops the pipe server tasks once the final wait is over; a silent install
-		// waits at most two minutes after completion for the packages to fetch the context.
+		// A running pipe server task does not watch the token; a silent install waits at most two
+		// minutes after completion for the packages to fetch the context.
 		CancellationToken cancellationToken = cancellationTokenSource.Token;
 		// Started before Apply so the pipes exist when the packages connect during execution.
 		var installationContextServerTasks = StartInstallationContextServer(bundleInfo, cancellationToken);
@@ -170,7 +170,6 @@ public class Bootstrapper : BootstrapperApplication
 				Task.WaitAll(installationContextServerTasks, TimeSpan.FromMinutes(2.0));
 			}
 			
-			cancellationTokenSource.Cancel();
 			e.Quit((int) ExitCodes.Success);
 		});
 	}
