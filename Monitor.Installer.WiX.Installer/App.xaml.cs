@@ -26,7 +26,7 @@ namespace Monitor.Installer.WiX.Installer
 
 					NavigationHub.InitNavigationHub(new InstallationAssemblyScanner().GetContextHolderForTarget(type));
 
-					new InstallerWindow(type).Show();
+					new InstallerWindow(type).ShowDialog();
 				}
 			}
 			catch

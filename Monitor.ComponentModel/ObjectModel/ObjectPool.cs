@@ -157,18 +157,18 @@ namespace Monitor.ComponentModel.ObjectModel
 
         public void UnregisterObject(T aboutToBeUnregistered)
         {
-            if(activeObjects.Contains(aboutToBeUnregistered))
-            {
-                throw new InvalidOperationException("Object is active. Can't Unregister an active object.");
-            }
-            if(!objectPool.Contains(aboutToBeUnregistered))
-            {
-                throw new InvalidOperationException(
-                    "UnregisterObject was passed an unregistered object. Objects are required to be registered before they can be unregistered.");
-            }
-
             lock(this)
             {
+                if(activeObjects.Contains(aboutToBeUnregistered))
+                {
+                    throw new InvalidOperationException("Object is active. Can't Unregister an active object.");
+                }
+                if(!objectPool.Contains(aboutToBeUnregistered))
+                {
+                    throw new InvalidOperationException(
+                        "UnregisterObject was passed an unregistered object. Objects are required to be registered before they can be unregistered.");
+                }
+
                 var skipped = new Stack<T>();
                 // Pops until the target is on top, removes it, then pushes the skipped objects
                 // back in their old order. Example: idle A, B, C with A on top; removing B leaves

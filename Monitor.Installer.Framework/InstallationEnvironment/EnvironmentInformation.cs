@@ -25,8 +25,7 @@ namespace Monitor.Installer.Framework.InstallationEnvironment
         public DateTime? AccountingDataUploadCreationDate { get; set; }
 
         /// <summary>
-        /// Copies the interface values. Status is not copied and keeps its default, and
-        /// AccountingDataUploadCreationDate is set from CreatedWhen.
+        /// Copies the interface values. Status is not copied and keeps its default.
         /// </summary>
         public static EnvironmentInformation FromInterface( IEnvironmentInformation other )
         {
@@ -36,7 +35,7 @@ namespace Monitor.Installer.Framework.InstallationEnvironment
                 Name = other.Name,
                 Type = other.Type,
                 CreatedWhen = other.CreatedWhen,
-                AccountingDataUploadCreationDate = other.CreatedWhen
+                AccountingDataUploadCreationDate = other.AccountingDataUploadCreationDate
             };
         }
     }
